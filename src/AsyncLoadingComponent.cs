@@ -1,0 +1,9 @@
+using Entitas;
+using GameKit.CodeGeneration.Attributes;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Flag only. Listeners are notified both when it is added and when it is removed.
+/// </summary>
+[App, Unique, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
+public sealed class AsyncLoadingComponent : IComponent { }

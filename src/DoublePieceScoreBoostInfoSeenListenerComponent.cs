@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Each entity may carry several listeners in this list.
+/// </summary>
+[DontGenerate(false)]
+public sealed class DoublePieceScoreBoostInfoSeenListenerComponent : IComponent {
+
+	public List<IDoublePieceScoreBoostInfoSeenListener> value;
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Swaps the tutorial finger between its pressed and raised images.
+/// </summary>
+public class Finger : MonoBehaviour {
+    public GameObject fingerUp;
+    public GameObject fingerDown;
+
+	public void Down() {
+        fingerUp.SetActive(false);
+        fingerDown.SetActive(true);
+	}
+
+	public void Up() {
+        fingerUp.SetActive(true);
+        fingerDown.SetActive(false);
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Receives achievement completion on a game state entity.
+/// </summary>
+public interface IAchievementCompletedListener {
+	void OnAchievementCompleted(GameStateEntity entity);
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Entitas;
+
+/// <summary>
+/// Passes only when exactly one resolve-tutorial input arrived in the batch.
+/// </summary>
+public sealed class ResolveTutorialInputActionSystem : AbstractInputActionSystem
+{
+    public ResolveTutorialInputActionSystem(Contexts contexts) : base(contexts)
+    {
+    }
+
+    protected override bool validate(List<InputActionEntity> entities)
+    {
+        return entities.Count == 1;
+    }
+
+    protected override void createCommands(List<InputActionEntity> entities)
+    {
+        _contexts.command.CreateResolveTutorial();
+    }
+
+    protected override ICollector<InputActionEntity> GetTrigger(IContext<InputActionEntity> context)
+    {
+        return context.CreateCollector(InputActionMatcher.ResolveTutorial);
+    }
+
+    protected override bool Filter(InputActionEntity entity)
+    {
+        return entity.isResolveTutorial;
+    }
+}

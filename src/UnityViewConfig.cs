@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Asset holding animation timings, banner layout and sound clips.
+/// </summary>
+[CreateAssetMenu(menuName = "GameKit/Configs/View Config")]
+public class UnityViewConfig : ScriptableObject, IViewConfig {
+    /// <summary>
+    /// Durations are in seconds, as DOTween tweens take them.
+    /// </summary>
+    [SerializeField] float _doublePieceScoreBoostAnimationDuration;
+    [SerializeField] BannerPosition _bannerPosition;
+    [SerializeField] int _bannerHeight;
+    [SerializeField] float _pieceAnimationDuration;
+    [SerializeField] int _pieceVibrato;
+    [SerializeField] float _pieceElasticity;
+    [SerializeField] Vector3 _pieceMergePunchScale;
+    [SerializeField] Vector3 _pieceLandPunchScale;
+    [SerializeField] AudioClip _start;
+    [SerializeField] AudioClip _gameOver;
+    [SerializeField] AudioClip _goal;
+    [SerializeField] AudioClip _pieceMergeK;
+    [SerializeField] AudioClip _pieceLink;
+    /// <summary>
+    /// Used as the pitch step between linked pieces when link sounds play.
+    /// </summary>
+    [SerializeField] float _pieceLinkedPitchDistance;
+
+    public float doublePieceScoreBoostAnimationDuration { get { return _doublePieceScoreBoostAnimationDuration; } }
+    public BannerPosition bannerPosition { get { return _bannerPosition; } }
+    public int bannerHeight { get { return _bannerHeight; } }
+    public float pieceAnimationDuration { get { return _pieceAnimationDuration; } }
+    public int pieceVibrato { get { return _pieceVibrato; } }
+    public float pieceElasticity { get { return _pieceElasticity; } }
+    public Vector3 pieceMergePunchScale { get { return _pieceMergePunchScale; } }
+    public Vector3 pieceLandPunchScale { get { return _pieceLandPunchScale; } }
+    public AudioClip start { get { return _start; } }
+    public AudioClip gameOver { get { return _gameOver; } }
+    public AudioClip goal { get { return _goal; } }
+    public AudioClip pieceMergeK { get { return _pieceMergeK; } }
+    public AudioClip pieceLink { get { return _pieceLink; } }
+    public float pieceLinkedPitchDistance { get { return _pieceLinkedPitchDistance; } }
+
+}
