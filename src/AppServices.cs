@@ -61,6 +61,7 @@ public class AppServices : IAsyncService {
     /// </summary>
     public void InitializeRemainingServices(Contexts contexts, IIAPProduct [] iapProducts, IServicesConfig servicesConfig) {
         facebookService = _services.Add(new FacebookService());
+        reachabilityService = _services.Add(new ReachabilityService(contexts));
         // Every event goes to all four trackers in this order.
         trackingService = _services.Add(new TrackingService(
             userDataService, 

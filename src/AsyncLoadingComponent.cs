@@ -7,3 +7,14 @@ using Entitas.CodeGeneration.Attributes;
 /// </summary>
 [App, Unique, Event(EventTarget.Any), Event(EventTarget.Any, EventType.Removed)]
 public sealed class AsyncLoadingComponent : IComponent { }
+
+/// <summary>
+/// Receive notice when async loading starts and when it is removed from an app entity.
+/// </summary>
+public interface IAsyncLoadingListener {
+	void OnAsyncLoading(AppEntity entity);
+}
+
+public interface IAsyncLoadingRemovedListener {
+	void OnAsyncLoadingRemoved(AppEntity entity);
+}

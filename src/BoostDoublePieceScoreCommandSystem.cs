@@ -38,8 +38,8 @@ public sealed class BoostDoublePieceScoreCommandSystem : ReactiveSystem<CommandE
                         boostDoublePieceScore();
                     }
                 },
-                closedWithoutReward: () => _contexts.gameState.isDoublePieceScoreBoostNoAdAvailable = true,
-                failed: () => _contexts.gameState.isDoublePieceScoreBoostNoAdAvailable = true);
+                () => _contexts.gameState.isDoublePieceScoreBoostNoAdAvailable = true,
+                () => _contexts.gameState.isDoublePieceScoreBoostNoAdAvailable = true);
         }
 
         // The command is marked processed right away, even while the ad is still showing, so it is

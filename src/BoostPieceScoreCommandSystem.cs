@@ -40,8 +40,8 @@ public sealed class BoostPieceScoreCommandSystem : ReactiveSystem<CommandEntity>
                         boostPieceScore(count);
                     }
                 },
-                closedWithoutReward: () => _contexts.gameState.isPieceScoreBoostNoAdAvailable = true,
-                failed: () => _contexts.gameState.isPieceScoreBoostNoAdAvailable = true);
+                () => _contexts.gameState.isPieceScoreBoostNoAdAvailable = true,
+                () => _contexts.gameState.isPieceScoreBoostNoAdAvailable = true);
         }
 
         // Marked processed right away; the ad result arrives later.

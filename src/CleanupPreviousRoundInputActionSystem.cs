@@ -1,3 +1,5 @@
+using Entitas;
+
 /// Turns cleanup previous round input actions into cleanup previous round commands.
 public sealed class CleanupPreviousRoundInputActionSystem : AbstractInputActionSystem {
 

@@ -23,6 +23,7 @@ public sealed class CommandComponentsLookup {
     public const int SkipBoostDoublePieceScore = 16;
     public const int SkipBoostShuffle = 17;
     public const int StartRound = 18;
+    public const int TotalComponents = 19;
     /// <summary>
     /// This array is indexed by the constants above and is used by matchers for readable names.
     /// Index 9 must read "Processed".
@@ -47,5 +48,27 @@ public sealed class CommandComponentsLookup {
         "SkipBoostDoublePieceScore",
         "SkipBoostShuffle",
         "StartRound"
+    };
+
+    public static readonly System.Type[] componentTypes = new System.Type[] {
+        typeof(BoostDoublePieceScoreComponent),
+        typeof(BoostPieceScoreComponent),
+        typeof(BoostScoreMultiplierComponent),
+        typeof(BoostShuffleComponent),
+        typeof(CleanupPreviousRoundComponent),
+        typeof(CommandComponent),
+        typeof(CommandLinkListenerComponent),
+        typeof(LinkComponent),
+        typeof(PauseGameComponent),
+        typeof(ProcessedComponent),
+        typeof(ResetProgressComponent),
+        typeof(ResolveBoardComponent),
+        typeof(ResolveTutorialComponent),
+        typeof(RestartRoundComponent),
+        typeof(ResumeGameComponent),
+        typeof(ShuffleComponent),
+        typeof(SkipBoostDoublePieceScoreComponent),
+        typeof(SkipBoostShuffleComponent),
+        typeof(StartRoundComponent)
     };
 }

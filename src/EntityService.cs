@@ -1,5 +1,6 @@
 using System.Numerics;
 using System.Collections.Generic;
+using Entitas;
 using UnityEngine;
 
 /// <summary>

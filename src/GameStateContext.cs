@@ -13,7 +13,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     /// from an object that never retained it throws.
     /// </summary>
     public GameStateContext()
-      : base(120, 0, new ContextInfo("GameState", GameStateComponentsLookup.componentNames, GameStateComponentsLookup.componentTypes), (System.Func<IEntity, IAERC>) (entity => (IAERC) new SafeAERC(entity)))
+      : base(GameStateComponentsLookup.TotalComponents, 0, new ContextInfo("GameState", GameStateComponentsLookup.componentNames, GameStateComponentsLookup.componentTypes), (System.Func<IEntity, IAERC>) (entity => (IAERC) new SafeAERC(entity)))
     {
     }
 

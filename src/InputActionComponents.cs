@@ -7,26 +7,41 @@
 
 
 
+/// <summary>
+/// Has no fields, so Entitas treats it as a flag; its presence is the whole request.
+/// </summary>
 [InputAction]
 [Command]
 public sealed class BoostDoublePieceScoreComponent : Entitas.IComponent {
 }
 
+/// <summary>
+/// Carries no data; which boost is asked for comes only from this type.
+/// </summary>
 [InputAction]
 [Command]
 public sealed class BoostPieceScoreComponent : Entitas.IComponent {
 }
 
+/// <summary>
+/// Field-less component: adding it is the command, so there is no payload to validate.
+/// </summary>
 [InputAction]
 [Command]
 public sealed class BoostScoreMultiplierComponent : Entitas.IComponent {
 }
 
+/// <summary>
+/// No fields, so Entitas generates it as a flag rather than a value component.
+/// </summary>
 [InputAction]
 [Command]
 public sealed class BoostShuffleComponent : Entitas.IComponent {
 }
 
+/// <summary>
+/// Empty marker; its presence alone asks for the previous round to be cleared.
+/// </summary>
 [InputAction]
 [Command]
 public sealed class CleanupPreviousRoundComponent : Entitas.IComponent {

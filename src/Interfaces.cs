@@ -2,6 +2,7 @@ using UnityEngine.Purchasing;
 using GameKit;
 using System;
 using UnityEngine;
+using Entitas;
 
 using BigInteger = System.Numerics.BigInteger;
 

@@ -109,7 +109,7 @@ public class LevelUpPopup : AbstractPopup, IShuffleBoostUnlockedListener, IPiece
 		// Time is frozen only after the pop-in tween completes, since DOTween tweens run on scaled
 		// time by default and would stall at timeScale 0.
 		Time.timeScale = 0;
-		_contexts.inputAction.CreatePauseGame(active: true);
+		_contexts.inputAction.CreatePauseGame(silent: true);
 		closeButton1.onClick.AddListener(onCloseClicked);
 		closeButton2.onClick.AddListener(onCloseClicked);
 		infoButton.onClick.AddListener(onInfoClicked);

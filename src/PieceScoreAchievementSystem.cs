@@ -15,7 +15,7 @@ public sealed class PieceScoreAchievementSystem : MultiReactiveSystem<Entity, Co
     }
 
     protected override ICollector[] GetTrigger(Contexts contexts) {
-        return new [] {
+        return new ICollector[] {
             contexts.game.CreateCollector(GameMatcher.PieceScore),
             contexts.gameState.CreateCollector(GameStateMatcher.PieceScoreAchievement)
         };

@@ -14,7 +14,7 @@ public sealed class PopsAchievementSystem : MultiReactiveSystem<Entity, Contexts
     }
 
     protected override ICollector[] GetTrigger(Contexts contexts) {
-        return new [] {
+        return new ICollector[] {
             contexts.game.CreateCollector(GameMatcher.Merged),
             contexts.gameState.CreateCollector(GameStateMatcher.PopsAchievement)
         };

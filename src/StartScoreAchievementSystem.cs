@@ -27,7 +27,7 @@ public sealed class StartScoreAchievementSystem : ReactiveSystem<GameStateEntity
         var score = _contexts.gameState.score.value;
         if (_contexts.gameState.isRestartAchievement || scoreAchievement.targetScore == -1) {
             // The target is a multiple of the current score; 1000 times 3 gives 3000.
-            var targetScore = BigInteger.Multiply(score, configService.gameConfig.scoreAchievementInterval);
+            var targetScore = BigInteger.Multiply(score, new BigInteger(System.Math.Round(configService.gameConfig.scoreAchievementInterval * 1000d))) / 1000;
             _contexts.gameState.ReplaceScoreAchievement(
                 score,
                 targetScore

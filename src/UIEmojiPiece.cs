@@ -63,7 +63,7 @@ public class UIEmojiPiece : MonoBehaviour
     {
         scoreLabel.gameObject.SetActive(true);
         
-        scoreLabel.text = score.ToBigNumberStringBase2();
+        scoreLabel.text = score.ToBigNumberStringBase2(false);
         scoreLabel.color = themeService.GetScoreColor(score);
 
         SetNormalPieceColor(sprite, themeService.GetPieceColor(score));

@@ -1,4 +1,4 @@
-using System.Numerics;
+using BigInteger = System.Numerics.BigInteger;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

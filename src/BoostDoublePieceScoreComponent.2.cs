@@ -1,7 +1,0 @@
-/// <summary>
-/// A player action with no data that asks for the double-piece-score boost, and it is declared as a
-/// command by the attributes on it.
-/// </summary>
-[InputAction]
-[Command]
-public sealed class BoostDoublePieceScoreComponent : Entitas.IComponent { }

@@ -1,0 +1,17 @@
+/// <summary>
+/// Holds the four config assets for the rest of the game.
+/// </summary>
+public class ConfigService {
+
+    public IAppConfig appConfig { get; }
+    public IGameConfig gameConfig { get; }
+    public IViewConfig viewConfig { get; }
+    public IServicesConfig servicesConfig { get; }
+
+    public ConfigService(IAppConfig appConfig, IGameConfig gameConfig, IViewConfig viewConfig, IServicesConfig servicesConfig) {
+        this.appConfig = appConfig;
+        this.gameConfig = gameConfig;
+        this.viewConfig = viewConfig;
+        this.servicesConfig = servicesConfig;
+    }
+}
