@@ -146,27 +146,24 @@ public class Scene {
     /// while it is active and interactable.
     /// </summary>
     public bool Tap(string target) {
-        var dot = target.IndexOf('.');
-        if (dot < 0) {
+        var path = target.Split('.');
+        object value = _roots.SelectMany(r => r.GetComponentsInChildren<MonoBehaviour>(true))
+            .FirstOrDefault(c => c.gameObject.name == path[0] && c.GetType().Name == path[0]);
+        foreach (var name in path.Skip(1)) {
+            value = value == null ? null : findField(value.GetType(), name)?.GetValue(value);
+        }
+        var component = value as Component;
+        if (path.Length < 2 || component == null || !component.gameObject.activeInHierarchy) {
             return false;
         }
-        var owner = _roots.SelectMany(r => r.GetComponentsInChildren<MonoBehaviour>(true))
-            .FirstOrDefault(c => c.gameObject.name == target.Substring(0, dot) && c.GetType().Name == c.gameObject.name);
-        var field = owner == null ? null : findField(owner.GetType(), target.Substring(dot + 1));
-        var value = field?.GetValue(owner) as Component;
-        if (value == null || !value.gameObject.activeInHierarchy) {
-            return false;
-        }
-        if (value is Button button) {
+        if (component is Button button) {
             if (!button.interactable) {
                 return false;
             }
             button.onClick.Invoke();
-        } else if (value is FlexibleUIButton flexible) {
-            flexible.onClick.Invoke();
-        } else if (value.GetComponent<Button>() is Button inner && inner.interactable) {
+        } else if (component.GetComponent<Button>() is Button inner && inner.interactable) {
             inner.onClick.Invoke();
-        } else if (value is IPointerDownHandler pointer) {
+        } else if (component is IPointerDownHandler pointer) {
             pointer.OnPointerDown(new PointerEventData(null));
         } else {
             return false;
@@ -309,6 +306,9 @@ public class Scene {
         if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) {
             var go = new GameObject(name);
             go.transform.SetParent(parent.transform);
+            if (typeof(Selectable).IsAssignableFrom(type)) {
+                go.AddComponent<Image>();
+            }
             var component = type == typeof(Transform) ? go.transform : go.AddComponent(type);
             fill(component, go);
             return component;
