@@ -19,16 +19,16 @@ public class Scene {
     /// <summary>The scene's arrays of objects (tutorial steps, labels, sprites) hold this many.</summary>
     const int ArrayLength = 3;
 
-    /// <summary>The objects the scene holds once each, in the order they are created.</summary>
+    /// <summary>
+    /// The scene's top objects, in the order they are created. The buttons, switches and pieces
+    /// they hold are made as their children.
+    /// </summary>
     static readonly Type[] SceneTypes = {
         typeof(SafeAreaCanvas), typeof(SafeAreaCamera),
         typeof(MainMenuPopup), typeof(SettingsPopup), typeof(ShopPopup), typeof(ThemePopup), typeof(InfoPopup),
         typeof(LevelUpPopup), typeof(RatePopup), typeof(RestartPopup), typeof(BadgeNotificationPopup),
         typeof(BoosterTutorialPopup), typeof(AdErrorPopup), typeof(AdUnavailablePopup),
-        typeof(UIOverlayController), typeof(PieceScoreBoostButton), typeof(DoublePieceScoreBoostButton),
-        typeof(ScoreMultiplierBoostButton), typeof(ShuffleBoostButton), typeof(SkipBoostPieceScoreButton),
-        typeof(SkipBoostDoublePieceScoreButton), typeof(SkipBoostScoreMultiplierButton), typeof(SkipBoostShuffleButton),
-        typeof(ShuffleButton), typeof(Switch), typeof(BoostInfo), typeof(UIEmojiPiece), typeof(LiveXPController),
+        typeof(UIOverlayController), typeof(BoostInfo), typeof(LiveXPController),
         typeof(GlobalRankController), typeof(AchievementsController), typeof(LinkView), typeof(PiecePreview),
         typeof(TutorialStepController), typeof(UIFinger), typeof(ThemeController), typeof(UIThemeController),
         typeof(ShopThemeController), typeof(ResumeGameCountownPopup), typeof(AsyncWaitingPopup), typeof(ErrorOverlay),
@@ -83,6 +83,14 @@ public class Scene {
 
         foreach (var type in SceneTypes) {
             sceneObject(type);
+        }
+        // The theme popup holds one preview per theme.
+        foreach (var theme in themes) {
+            var go = new GameObject(nameof(ThemePreview) + " " + theme.name);
+            go.transform.SetParent(sceneObject(typeof(ThemePopup)).transform);
+            var preview = go.AddComponent<ThemePreview>();
+            preview.theme = theme;
+            fill(preview, go);
         }
         controllerObject.SetActive(true);
     }
