@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using Entitas;
 
 /// <summary>
-/// Reacts when the hint is activated and holds the piece group and config for choosing hinted
-/// pieces; Execute currently leaves pieces unchanged.
+/// Reacts when the hint is activated and marks the first pair of pieces the player can link now:
+/// the same score and within link range of each other.
 /// </summary>
 public class AddHintToPiecesSystem : ReactiveSystem<GameStateEntity>
 {
@@ -19,6 +19,7 @@ public class AddHintToPiecesSystem : ReactiveSystem<GameStateEntity>
     #region Services Properties
 
     private static ConfigService configService => AppServices.configService;
+    private static EntityService entityService => GameServices.entityService;
     #endregion
     
     protected override ICollector<GameStateEntity> GetTrigger(IContext<GameStateEntity> context)
@@ -34,5 +35,17 @@ public class AddHintToPiecesSystem : ReactiveSystem<GameStateEntity>
 
     protected override void Execute(List<GameStateEntity> entities)
     {
+        foreach (var piece in _pieces.GetEntities())
+        {
+            foreach (var other in entityService.GetConnectableEntitiesnRange(piece))
+            {
+                if (other.pieceScore.value == piece.pieceScore.value)
+                {
+                    piece.isHint = true;
+                    other.isHint = true;
+                    return;
+                }
+            }
+        }
     }
 }

@@ -25,6 +25,7 @@ public sealed class GravityPopsSystems : Feature
         Add(new BoostFeature(contexts));
         Add(new IncreaseScoreMultiplierSystem(contexts));
         Add(new DecreaseLevelUpTimeIntervalSystem(contexts));
+        Add(new IncreaseTotalXpEventsSystem(contexts));
 
         Add(new RefillAfterPendingMergeCompleteSystem(contexts));
         Add(new IncreaseTutorialStepAfterPendingDisappearCompleteSystem(contexts));

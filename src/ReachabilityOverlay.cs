@@ -25,8 +25,13 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener {
 
 	void Awake()
 	{
-		// Starts hidden until a reachability value arrives.
+		// Starts hidden until a reachability value arrives. Players without ads never see it.
 		this.gameObject.SetActive(false);
+		if (!userDataService.noAds) {
+			_reachabilityListener = Contexts.sharedInstance.app.CreateEntity();
+			_reachabilityListener.AddReachabilityListener(this);
+			iapService.OnPurchase += onPurchase;
+		}
 	}
 
 	#endregion

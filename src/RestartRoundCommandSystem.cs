@@ -7,6 +7,8 @@ using Entitas;
 public sealed class RestartRoundCommandSystem : ReactiveSystem<CommandEntity> {
     readonly Contexts _contexts;
 
+    static TrackingService trackingService { get { return AppServices.trackingService; } }
+
     public RestartRoundCommandSystem(Contexts contexts) : base(contexts.command) {
         _contexts = contexts;
     }
@@ -21,6 +23,7 @@ public sealed class RestartRoundCommandSystem : ReactiveSystem<CommandEntity> {
 
     protected override void Execute(System.Collections.Generic.List<CommandEntity> entities) {
         var command = entities.SingleEntity();
+        trackingService.TrackRestart();
 
         // Creates a cleanup entity that another system picks up.
         _contexts.inputAction.CreateCleanupPreviousRound();

@@ -15,10 +15,11 @@ public sealed class RestartRoundInputActionSystem : AbstractInputActionSystem {
     }
 
     /// <summary>
-    /// Restart is only allowed while a round is running and not paused.
+    /// Always accepted: the restart popup opens only from the main menu, that is while paused or
+    /// before any round, and the new round starts from either.
     /// </summary>
     protected override bool validate(List<InputActionEntity> entities) {
-        return _contexts.gameState.isRoundStarted && !_contexts.gameState.hasGamePaused;
+        return true;
     }
 
     protected override void createCommands(List<InputActionEntity> entities) {

@@ -25,6 +25,11 @@ public sealed class ResumeGameCommandSystem : ReactiveSystem<CommandEntity> {
         // Time scale is reset to 1 here; the pause command never sets it.
         Time.timeScale = 1f;
         
+        // A resume from the menu counts down; the silent pauses around popups resume without it.
+        if (!_contexts.gameState.gamePaused.silent) {
+            _contexts.gameState.isResumeGameCountdown = true;
+        }
+
         // RemoveGamePaused throws if the game is not paused, so a resume command must follow a
         // pause.
         _contexts.gameState.RemoveGamePaused();

@@ -282,9 +282,9 @@ public class Scene {
                 for (int i = 0; i < ArrayLength; i++) {
                     array.SetValue(placeholder(elementType, field.Name + i, parent), i);
                 }
-                if (array.Length > 0 && array.GetValue(0) != null) {
-                    field.SetValue(owner, array);
-                }
+                // Unity never leaves a serialized array null: one of plain values is empty.
+                var objects = typeof(UnityEngine.Object).IsAssignableFrom(elementType) && array.GetValue(0) != null;
+                field.SetValue(owner, objects ? array : Array.CreateInstance(elementType, 0));
             } else {
                 var value = placeholder(type, field.Name, parent);
                 if (value != null) {
@@ -329,7 +329,7 @@ public class Scene {
             foreach (var field in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
                 var serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
                 var reference = typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType)
-                    || field.FieldType.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType.GetElementType());
+                    || field.FieldType.IsArray;
                 if (serialized && reference && !field.IsInitOnly) {
                     yield return field;
                 }
