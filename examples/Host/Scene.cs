@@ -309,6 +309,10 @@ public class Scene {
         if (type == typeof(GameObject)) {
             var go = new GameObject(name);
             go.transform.SetParent(parent.transform);
+            // The scene's particle effects are objects holding a particle system.
+            if (name.EndsWith("ParticleSystem")) {
+                go.AddComponent<ParticleSystem>();
+            }
             return go;
         }
         if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) {

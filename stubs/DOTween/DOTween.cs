@@ -56,11 +56,16 @@ namespace DG.Tweening
             foreach (var t in tweens.ToArray())
             {
                 if (t.killed || !t.playing || t.sequenced || t.playFrame >= Time.frameCount) continue;
-                t.elapsed += (t.unscaled ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale;
-                bool end = t.Goto(t.elapsed);
-                if (t.killed) continue;
-                t.onUpdate?.Invoke();
-                if (end && !t.killed && !t.completed) t.Finish();
+                // Like DOTween's safe mode: an error in a tween or its callbacks is logged, the rest run on.
+                try
+                {
+                    t.elapsed += (t.unscaled ? Time.unscaledDeltaTime : Time.deltaTime) * t.timeScale;
+                    bool end = t.Goto(t.elapsed);
+                    if (t.killed) continue;
+                    t.onUpdate?.Invoke();
+                    if (end && !t.killed && !t.completed) t.Finish();
+                }
+                catch (System.Exception e) { Debug.LogException(e); t.killed = true; }
             }
         }
 

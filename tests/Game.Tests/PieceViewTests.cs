@@ -56,7 +56,10 @@ public class PieceViewTests {
         game.Frames(1f);
         Assert.Equal(2, game.contexts.gameState.currentTutorialStep.value);
 
+        // The tutorial's merges reach level 2: the level-up popup pauses the game until closed.
         game.scene.Drag(at(game, 1, 0), at(game, 4, 0));
+        game.Frames(1f);
+        Assert.True(game.Tap("LevelUpPopup.closeButton1"));
         game.Frames(1f);
         Assert.True(game.contexts.gameState.isTutorialComplete);
         Assert.True(game.contexts.gameState.isTutorialCompleteTracked);
