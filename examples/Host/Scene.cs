@@ -84,9 +84,9 @@ public class Scene {
         foreach (var type in SceneTypes) {
             sceneObject(type);
         }
-        // The theme popup holds one preview per theme.
+        // The theme popup holds one preview per theme, tapped as e.g. ThemePreview_Night.selectButton.
         foreach (var theme in themes) {
-            var go = new GameObject(nameof(ThemePreview) + " " + theme.name);
+            var go = new GameObject(nameof(ThemePreview) + "_" + theme.name);
             go.transform.SetParent(sceneObject(typeof(ThemePopup)).transform);
             var preview = go.AddComponent<ThemePreview>();
             preview.theme = theme;
@@ -156,7 +156,7 @@ public class Scene {
     public bool Tap(string target) {
         var path = target.Split('.');
         object value = _roots.SelectMany(r => r.GetComponentsInChildren<MonoBehaviour>(true))
-            .FirstOrDefault(c => c.gameObject.name == path[0] && c.GetType().Name == path[0]);
+            .FirstOrDefault(c => c.gameObject.name == path[0] && (c.GetType().Name == path[0] || path[0].StartsWith(c.GetType().Name + "_")));
         foreach (var name in path.Skip(1)) {
             value = value == null ? null : findField(value.GetType(), name)?.GetValue(value);
         }
@@ -270,6 +270,10 @@ public class Scene {
                 prefab.SetActive(false);
                 StandInEngine.MakePrefab(prefab);
                 field.SetValue(asset, prefab);
+            } else if (field.GetValue(asset) == null && field.FieldType == typeof(AudioClip)) {
+                var blank = new AudioClip();
+                blank.name = field.Name;
+                field.SetValue(asset, blank);
             }
         }
     }

@@ -15,9 +15,11 @@ namespace UnityEngine.Analytics
         public static AnalyticsResult CustomEvent(string customEventName) => CustomEvent(customEventName, null);
         public static AnalyticsResult CustomEvent(string customEventName, IDictionary<string, object> eventData)
         {
+            // A disabled Analytics (no consent) sends nothing.
+            if (!enabled) return AnalyticsResult.AnalyticsDisabled;
             var data = eventData == null ? "" : " {" + string.Join(", ", eventData.Select(kv => kv.Key + "=" + kv.Value)) + "}";
             Debug.Log("Analytics.CustomEvent: " + customEventName + data);
-            return enabled ? AnalyticsResult.Ok : AnalyticsResult.AnalyticsDisabled;
+            return AnalyticsResult.Ok;
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for Unity's rendering, audio and misc components and assets (engine not available here): property bags that keep their values and draw/play nothing.
+// Stand-in for Unity's rendering, audio and misc components and assets (engine not available here): property bags that keep their values and draw/play nothing (audible one-shots are logged).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -117,8 +117,13 @@ namespace UnityEngine
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
         public void Pause() => isPlaying = false;
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+        public void PlayOneShot(AudioClip clip) => PlayOneShot(clip, 1f);
+        // Nothing sounds here, so an audible one-shot is logged; a muted source stays silent.
+        public void PlayOneShot(AudioClip clip, float volumeScale)
+        {
+            if (!mute && clip != null)
+                Debug.Log(string.Format(System.Globalization.CultureInfo.InvariantCulture, "AudioSource.PlayOneShot: {0} volume={1:0.##} pitch={2:0.##}", clip.name, volumeScale, pitch));
+        }
         public void PlayScheduled(double time) => isPlaying = true;
     }
 
