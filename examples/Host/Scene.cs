@@ -119,11 +119,20 @@ public class Scene {
         }
         switch (parts[0]) {
             case "tap":
-                output.WriteLine(Tap(parts.Length > 1 ? parts[1] : "") ? "tapped " + parts[1] : "cannot tap " + (parts.Length > 1 ? parts[1] : ""));
+                // Unity's event system logs an exception thrown by a click handler and goes on.
+                try {
+                    output.WriteLine(Tap(parts.Length > 1 ? parts[1] : "") ? "tapped " + parts[1] : "cannot tap " + (parts.Length > 1 ? parts[1] : ""));
+                } catch (Exception e) {
+                    Debug.LogException(e);
+                }
                 Frames(FrameTime);
                 break;
             case "drag":
-                output.WriteLine(Drag(parts.Skip(1).Select(int.Parse).ToArray()) ? "dragged" : "cannot drag");
+                try {
+                    output.WriteLine(Drag(parts.Skip(1).Select(int.Parse).ToArray()) ? "dragged" : "cannot drag");
+                } catch (Exception e) {
+                    Debug.LogException(e);
+                }
                 break;
             case "wait":
                 Frames(float.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture));
@@ -290,8 +299,9 @@ public class Scene {
                 for (int i = 0; i < ArrayLength; i++) {
                     array.SetValue(placeholder(elementType, field.Name + i, parent), i);
                 }
-                // Unity never leaves a serialized array null: one of plain values is empty.
-                var objects = typeof(UnityEngine.Object).IsAssignableFrom(elementType) && array.GetValue(0) != null;
+                // Unity never leaves a serialized array null: one of plain values is empty, but
+                // texts (the resume countdown's messages) are named after the field.
+                var objects = (typeof(UnityEngine.Object).IsAssignableFrom(elementType) || elementType == typeof(string)) && array.GetValue(0) != null;
                 field.SetValue(owner, objects ? array : Array.CreateInstance(elementType, 0));
             } else {
                 var value = placeholder(type, field.Name, parent);
@@ -303,6 +313,13 @@ public class Scene {
     }
 
     object placeholder(Type type, string name, GameObject parent) {
+        // Unity never leaves a serialized list null either: it is empty.
+        if (isList(type)) {
+            return Activator.CreateInstance(type);
+        }
+        if (type == typeof(string)) {
+            return name;
+        }
         if (SceneTypes.Contains(type)) {
             return sceneObject(type);
         }
@@ -341,12 +358,16 @@ public class Scene {
             foreach (var field in t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
                 var serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
                 var reference = typeof(UnityEngine.Object).IsAssignableFrom(field.FieldType)
-                    || field.FieldType.IsArray;
+                    || field.FieldType.IsArray || isList(field.FieldType);
                 if (serialized && reference && !field.IsInitOnly) {
                     yield return field;
                 }
             }
         }
+    }
+
+    static bool isList(Type type) {
+        return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>);
     }
 
     static FieldInfo findField(Type type, string name) {
