@@ -25,6 +25,12 @@ public sealed class RestartRoundCommandSystem : ReactiveSystem<CommandEntity> {
         var command = entities.SingleEntity();
         trackingService.TrackRestart();
 
+        // The systems that pass over a round's set-up do so in its first frame only, so the round
+        // must start while the game systems run: a restart from the paused menu ends the pause.
+        if (_contexts.gameState.hasGamePaused) {
+            _contexts.gameState.RemoveGamePaused();
+        }
+
         // Creates a cleanup entity that another system picks up.
         _contexts.inputAction.CreateCleanupPreviousRound();
         

@@ -109,6 +109,25 @@ public class JoinedLogicTests {
     }
 
     [Fact]
+    public void RestartFromThePausedMenuStartsARoundThatPlayLeavesAlone() {
+        var game = round();
+        Assert.True(game.Tap("UIOverlayController.pauseButton"));
+        Assert.True(game.Tap("MainMenuPopup.settingsButton"));
+        Assert.True(game.Tap("SettingsPopup.resetButton"));
+        game.Frames(1f);
+        Assert.True(game.Tap("RestartPopup.restartButton"));
+        game.Frames(1f);
+        Assert.True(game.Tap("SettingsPopup.closeButton"));
+        Assert.True(game.Tap("MainMenuPopup.playButton"));
+        game.Frames(1f);
+
+        Assert.False(game.contexts.gameState.hasGamePaused);
+        Assert.False(game.contexts.gameState.hasCurrentTutorialStep);
+        // No refill counted a move the player never made.
+        Assert.Equal(0, game.contexts.gameState.movesCount.value);
+    }
+
+    [Fact]
     public void ResumeFromTheMenuCountsDown() {
         var game = round();
         var countdown = game.scene.Get<ResumeGameCountownPopup>();
