@@ -1,5 +1,6 @@
 // Stand-in for Entitas's ReactiveSystem/MultiReactiveSystem (library not available here): each Execute takes the
 // collected entities that pass Filter, clears the collector(s), and calls Execute(list) only when the list is non-empty.
+using System;
 using System.Collections.Generic;
 
 namespace Entitas {
@@ -29,20 +30,9 @@ namespace Entitas {
         /// The collector is cleared before Execute(list), so changes made there trigger the next run.
         public void Execute() {
             if (_collector.count == 0) return;
-            foreach (var entity in _collector.collectedEntities) {
-                if (Filter(entity)) {
-                    entity.Retain(this);
-                    _buffer.Add(entity);
-                }
-            }
+            var collected = new List<TEntity>(_collector.collectedEntities);
             _collector.ClearCollectedEntities();
-            if (_buffer.Count == 0) return;
-            try {
-                Execute(_buffer);
-            } finally {
-                foreach (var entity in _buffer) entity.Release(this);
-                _buffer.Clear();
-            }
+            ReactiveRun.Execute(this, collected, Filter, _buffer, Execute);
         }
 
         public override string ToString() {
@@ -76,22 +66,32 @@ namespace Entitas {
                 foreach (var entity in collector.GetCollectedEntities<TEntity>()) _collected.Add(entity);
                 collector.ClearCollectedEntities();
             }
-            foreach (var entity in _collected) {
-                if (Filter(entity)) {
-                    entity.Retain(this);
-                    _buffer.Add(entity);
-                }
-            }
+            var collected = new List<TEntity>(_collected);
             _collected.Clear();
-            if (_buffer.Count == 0) return;
-            try {
-                Execute(_buffer);
-            } finally {
-                foreach (var entity in _buffer) entity.Release(this);
-                _buffer.Clear();
-            }
+            ReactiveRun.Execute(this, collected, Filter, _buffer, Execute);
         }
 
         public override string ToString() { return "MultiReactiveSystem(" + GetType().Name + ")"; }
+    }
+
+    /// The shared end of both Execute forms: the entities that pass the filter are retained, handed
+    /// to Execute(list) when there are any, and released after.
+    static class ReactiveRun {
+        internal static void Execute<TEntity>(object owner, List<TEntity> collected, Func<TEntity, bool> filter, List<TEntity> buffer, Action<List<TEntity>> execute)
+            where TEntity : class, IEntity {
+            foreach (var entity in collected) {
+                if (filter(entity)) {
+                    entity.Retain(owner);
+                    buffer.Add(entity);
+                }
+            }
+            if (buffer.Count == 0) return;
+            try {
+                execute(buffer);
+            } finally {
+                foreach (var entity in buffer) entity.Release(owner);
+                buffer.Clear();
+            }
+        }
     }
 }
