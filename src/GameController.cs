@@ -1,4 +1,3 @@
-using System;
 using Entitas;
 using UnityEngine;
 
@@ -31,7 +30,7 @@ public class GameController : MonoBehaviour {
     Systems _input;
     Systems _game;
     Systems _events;
-    Systems _cleanup;
+    Systems[] _allSystems;
 
     void Awake() {
         Application.targetFrameRate = _appConfig.targetFrameRate;
@@ -67,33 +66,29 @@ public class GameController : MonoBehaviour {
         _input = new InputSystems(_contexts);
         _game = new GameSystems(_contexts);
         _events = new EventSystems(_contexts);
-        _cleanup = new CleanupSystems(_contexts);
+        _allSystems = new[] { _app, _input, _game, _events, new CleanupSystems(_contexts) };
 
         _ui.SetActive(true);
 
-        _app.Initialize();
-        _input.Initialize();
-        _game.Initialize();
-        _events.Initialize();
-        _cleanup.Initialize();
+        foreach (var systems in _allSystems) {
+            systems.Initialize();
+        }
 
         // Initialized is set once both service groups have reported.
-        var pending = 2;
-        Action<IAsyncService> onInitialized = service => {
-            if (--pending == 0) {
-                _contexts.app.isInitialized = true;
-                AppServices.trackingService.TrackSessionStart();
-            }
-        };
-        _appServices.Initialize(onInitialized);
-        _gameServices.Initialize(onInitialized);
+        var services = new ServiceInitializer();
+        services.Add(_appServices);
+        services.Add(_gameServices);
+        services.Initialize(service => {
+            _contexts.app.isInitialized = true;
+            AppServices.trackingService.TrackSessionStart();
+        });
     }
 
     /// <summary>
     /// Input runs before game, so the round-start flag is still set when the game systems run.
     /// </summary>
     void Update() {
-        if (_cleanup == null) {
+        if (_allSystems == null) {
             return;
         }
 
@@ -102,17 +97,15 @@ public class GameController : MonoBehaviour {
         _game.Execute();
         _events.Execute();
 
-        _app.Cleanup();
-        _input.Cleanup();
-        _game.Cleanup();
-        _events.Cleanup();
-        _cleanup.Cleanup();
+        foreach (var systems in _allSystems) {
+            systems.Cleanup();
+        }
 
         GameServices.audioService.PlayAll();
     }
 
     void OnApplicationPause(bool paused) {
-        if (_cleanup == null) {
+        if (_allSystems == null) {
             return;
         }
 
@@ -125,20 +118,18 @@ public class GameController : MonoBehaviour {
     }
 
     void OnApplicationQuit() {
-        if (_cleanup != null) {
+        if (_allSystems != null) {
             AppServices.trackingService.TracKSessionEnd();
         }
     }
 
     void OnDestroy() {
-        if (_cleanup == null) {
+        if (_allSystems == null) {
             return;
         }
 
-        _app.TearDown();
-        _input.TearDown();
-        _game.TearDown();
-        _events.TearDown();
-        _cleanup.TearDown();
+        foreach (var systems in _allSystems) {
+            systems.TearDown();
+        }
     }
 }

@@ -53,8 +53,7 @@ public class Scene {
         var assetConfig = loadAsset<AssetConfig>(Path.Combine(configDir, "AssetConfig.json"));
         var piece = new GameObject("Piece");
         piece.SetActive(false);
-        piece.AddComponent<PieceView>();
-        fill(piece.GetComponent<PieceView>(), piece);
+        fill(piece.AddComponent<PieceView>(), piece);
         StandInEngine.MakePrefab(piece);
         assetConfig.objects = new UnityEngine.Object[] { piece };
 
@@ -69,6 +68,7 @@ public class Scene {
         gdpr.SetActive(false);
         _roots.Add(gdpr);
         var gdprPopup = gdpr.AddComponent<GDPRPopup>();
+        _sceneObjects[typeof(GDPRPopup)] = gdprPopup;
         fill(gdprPopup, gdpr);
 
         set(controller, "_appConfig", loadAsset<UnityAppConfig>(Path.Combine(configDir, "AppConfig.json")));
@@ -96,9 +96,6 @@ public class Scene {
     }
 
     public T Get<T>() where T : Component {
-        if (typeof(T) == typeof(GDPRPopup)) {
-            return _roots[2].GetComponent<T>();
-        }
         return (T)_sceneObjects[typeof(T)];
     }
 
@@ -218,7 +215,7 @@ public class Scene {
             }
         }
         var active = UnityEngine.Object.FindObjectsOfType<Transform>()
-            .Where(t => t.gameObject.activeInHierarchy && t.parent == null || t.parent == _ui.transform && t.gameObject.activeInHierarchy)
+            .Where(t => t.gameObject.activeInHierarchy && (t.parent == null || t.parent == _ui.transform))
             .Select(t => t.gameObject.name).Distinct();
         output.WriteLine("[Scene] " + string.Join(", ", active));
     }
