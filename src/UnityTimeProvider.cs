@@ -2,11 +2,12 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Engine time (scaled) and the local wall clock.
+/// Engine time since start, unscaled so it runs on while a popup or an ad sets timeScale to 0,
+/// and the local wall clock.
 /// </summary>
 public class UnityTimeProvider : ITimeProvider {
 
-    public float time { get { return Time.time; } }
+    public float time { get { return Time.unscaledTime; } }
 
     public float deltaTime { get { return Time.deltaTime; } }
 

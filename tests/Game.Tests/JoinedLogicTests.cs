@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Facebook.Unity;
 using UnityEngine;
 using Xunit;
@@ -62,6 +63,20 @@ public class JoinedLogicTests {
         Assert.Equal(3, game.contexts.gameState.totalXpEvents.value);
         Assert.Equal(2, game.contexts.gameState.xpLevel.value);
         Assert.True(game.scene.Get<LevelUpPopup>().gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void SessionLengthCountsTheTimeUnderThePausingLevelUpPopup() {
+        var game = round();
+        merge(game, 1024);
+        merge(game, 4096);
+        merge(game, 16384);
+        Assert.Equal(0f, Time.timeScale);
+        game.Frames(10f);
+        game.scene.Command("background", Console.Out);
+
+        var end = FB.loggedEvents.Last(e => e.StartsWith("LogAppEvent(session_end"));
+        Assert.True(int.Parse(Regex.Match(end, @"duration=(\d+)").Groups[1].Value) >= 10, end);
     }
 
     [Fact]
