@@ -84,6 +84,24 @@ public class Scene {
         foreach (var type in SceneTypes) {
             sceneObject(type);
         }
+        // Values a scene sets beside references: each boost button carries its own boost and sits
+        // under the overlay's boostButtons object, and the boost tutorial holds one entry per boost.
+        var overlay = Get<UIOverlayController>();
+        var boostButtons = new AbstractBoostButton[] {
+            overlay.shuffleBoostButton, overlay.pieceScoreBoostButton,
+            overlay.doublePieceScoreBoostButton, overlay.scoreMultiplierBoostButton
+        };
+        foreach (var button in boostButtons) {
+            button.boostType = (BoostType)Enum.Parse(typeof(BoostType), button.GetType().Name.Replace("BoostButton", ""));
+            button.transform.SetParent(overlay.boostButtons.transform);
+        }
+        Get<BoosterTutorialPopup>().boostTutorialViewData = Enum.GetValues(typeof(BoostType)).Cast<BoostType>()
+            .Select(type => new BoostTutorialViewData {
+                type = type,
+                explanation = "explanation" + type,
+                icon = new Sprite { name = "icon" + type },
+                clip = new UnityEngine.Video.VideoClip { name = "clip" + type }
+            }).ToList();
         // The theme popup holds one preview per theme, tapped as e.g. ThemePreview_Night.selectButton.
         foreach (var theme in themes) {
             var go = new GameObject(nameof(ThemePreview) + "_" + theme.name);

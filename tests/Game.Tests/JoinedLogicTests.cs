@@ -80,6 +80,29 @@ public class JoinedLogicTests {
     }
 
     [Fact]
+    public void FirstPressOfEachBoostExplainsThatBoostAndThePauseMenuHidesTheBoosts() {
+        var boosts = new[] { "shuffle", "pieceScore", "doublePieceScore", "scoreMultiplier" };
+        var game = round(() => {
+            foreach (var boost in boosts) {
+                PlayerPrefs.SetInt(boost + "BoostUnlocked", 1);
+            }
+        });
+        var popup = game.scene.Get<BoosterTutorialPopup>();
+        foreach (var boost in boosts) {
+            Assert.True(game.Tap("UIOverlayController." + boost + "BoostButton.boostButton.button"));
+            game.Frames(1f);
+            var type = game.contexts.gameState.boosterTutorialState.value;
+            Assert.Equal(boost, type.ToString(), StringComparer.OrdinalIgnoreCase);
+            Assert.Equal("explanation" + type, popup.boosterExplanationTextView.text);
+            Assert.True(game.Tap("BoosterTutorialPopup.closeButton"));
+            game.Frames(1f);
+        }
+
+        Assert.True(game.Tap("UIOverlayController.pauseButton"));
+        Assert.False(game.Tap("UIOverlayController.pieceScoreBoostButton.boostButton.button"));
+    }
+
+    [Fact]
     public void IdleRoundHintsALinkablePair() {
         var game = round();
         game.Frames(AppServices.configService.gameConfig.hintDelay * Scene.FrameTime - 1f);
