@@ -57,6 +57,11 @@ public abstract class AbstractBoostButton : MonoBehaviour,
         boostButton.cooldown = 0;
     }
 
+    void OnDestroy() {
+        themeService.OnThemeChanged -= onThemeChanged;
+        _listener.Destroy();
+    }
+
     void onThemeChanged(ITheme theme) {
         boostButton.SetTheme(theme);
         noAdsText.color = theme.uiAccentColor;

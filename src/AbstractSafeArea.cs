@@ -10,6 +10,7 @@ using UnityEngine;
 public abstract class AbstractSafeArea : MonoBehaviour, ISafeAreaListener
 {
     protected Contexts _contexts;
+    GameStateEntity _safeAreaListener;
 
     protected abstract void UpdateLayout(Rect area);
 
@@ -19,9 +20,9 @@ public abstract class AbstractSafeArea : MonoBehaviour, ISafeAreaListener
 
         // Registering as a listener on a fresh entity means later SetSafeArea or ReplaceSafeArea
         // calls reach this component.
-        var safeAreaEntity = _contexts.gameState.CreateEntity();
+        _safeAreaListener = _contexts.gameState.CreateEntity();
 
-        safeAreaEntity.AddSafeAreaListener(this);
+        _safeAreaListener.AddSafeAreaListener(this);
 
         // If the safe area was already set before this Awake ran, apply it now, because no change
         // event will fire for it.
@@ -38,6 +39,11 @@ public abstract class AbstractSafeArea : MonoBehaviour, ISafeAreaListener
                 safeAreaComponent.bannerSize,
                 safeAreaComponent.bannerPosition);
         }
+    }
+
+    void OnDestroy()
+    {
+        _safeAreaListener.Destroy();
     }
 
     public void OnSafeArea(

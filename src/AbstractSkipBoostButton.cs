@@ -31,6 +31,12 @@ public abstract class AbstractSkipBoostButton : MonoBehaviour {
     }
 
     void onThemeChanged(ITheme theme) {
+        // Init runs from the overlay, so a button that was never shown gets no OnDestroy; once
+        // destroyed it lets go of the service here.
+        if(this == null) {
+            themeService.OnThemeChanged -= onThemeChanged;
+            return;
+        }
         var colorblock = ColorBlock.defaultColorBlock;
         colorblock.normalColor = theme.uiAccentColor;
         skipButton.colors = colorblock;

@@ -80,7 +80,14 @@ public class AchievementsController : MonoBehaviour,
         themeService.OnThemeChanged += onThemeChanged;
 
         // The two panels never stay open together.
-        globalRankController.OnExpand += () => collapse(true);
+        globalRankController.OnExpand += collapseImmediately;
+    }
+
+    private void OnDestroy()
+    {
+        themeService.OnThemeChanged -= onThemeChanged;
+        globalRankController.OnExpand -= collapseImmediately;
+        _gameStateListener.Destroy();
     }
 
     private void Start()
@@ -223,6 +230,11 @@ public class AchievementsController : MonoBehaviour,
             .AppendCallback(() => collapse(false)).Play();
 
         OnExpand?.Invoke();
+    }
+
+    private void collapseImmediately()
+    {
+        collapse(true);
     }
 
     private void collapse(bool immediately)

@@ -8,13 +8,20 @@ public class AsyncWaitingPopup : MonoBehaviour, IAsyncLoadingListener, IAsyncLoa
 	public Transform sprite;
 	public Vector3 rotation;
 
+	AppEntity _appListener;
+
 	void Awake()
 	{
-		var appEntity = Contexts.sharedInstance.app.CreateEntity();
-		appEntity.AddAsyncLoadingListener(this);
-		appEntity.AddAsyncLoadingRemovedListener(this);
+		_appListener = Contexts.sharedInstance.app.CreateEntity();
+		_appListener.AddAsyncLoadingListener(this);
+		_appListener.AddAsyncLoadingRemovedListener(this);
 
 		this.gameObject.SetActive(false);
+	}
+
+	void OnDestroy()
+	{
+		_appListener.Destroy();
 	}
 
 	public void OnAsyncLoading(AppEntity entity)

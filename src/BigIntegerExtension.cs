@@ -25,7 +25,7 @@ public static class BigIntegerExtension
     /// </summary>
     public static string ToBigNumberStringBase10(this BigInteger value, bool includeDecimals)
     {
-        int log10 = (int) Math.Floor((float)Convert.ToDouble(BigInteger.Log10(value)));
+        int log10 = (int) Math.Floor(Convert.ToDouble(BigInteger.Log10(value)));
         for (int i = numberAbbreviations.Length - 1; i >= 0; i--)
         {
             if (log10 >= i * 3 + 6)

@@ -46,7 +46,7 @@ public class BoostInfo : MonoBehaviour {
             duration
         ).SetLoops(-1, LoopType.Yoyo).SetEase(Ease.InOutExpo).Play();
 
-        // Added on every enable and never removed, so handlers stack up.
+        // Added on every enable; reset removes it again on disable.
         themeService.OnThemeChanged += onThemeChanged;
         onThemeChanged(themeService.currentTheme);
     }
@@ -58,6 +58,7 @@ public class BoostInfo : MonoBehaviour {
 
 
     void reset() {
+        themeService.OnThemeChanged -= onThemeChanged;
         if(_textTween != null) {
             _textTween.Kill();
         }

@@ -44,8 +44,11 @@ public sealed class BoostPieceScoreCommandSystem : ReactiveSystem<CommandEntity>
                 () => _contexts.gameState.isPieceScoreBoostNoAdAvailable = true);
         }
 
-        // Marked processed right away; the ad result arrives later.
-        entities.SingleEntity().isProcessed = true;
+        // Marked processed right away, every one of the count; the ad result arrives later.
+        foreach (var entity in entities)
+        {
+            entity.isProcessed = true;
+        }
     }
 
     void boostPieceScore(int count)

@@ -43,9 +43,10 @@ public sealed class BoostScoreMultiplierCommandSystem : ReactiveSystem<CommandEn
             );
         }
 
-        // SingleEntity throws unless exactly one command was collected, which conflicts with using
-        // the full count above.
-        entities.SingleEntity().isProcessed = true;
+        // Every collected command is marked processed, matching the full count above.
+        foreach(var entity in entities) {
+            entity.isProcessed = true;
+        }
     }
 
     void boostScoreMultiplier(int count) {

@@ -7,12 +7,19 @@ public class ErrorOverlay : MonoBehaviour, IErrorListener
 {
 	public FlexibleText subtitle;
 
+	AppEntity _appListener;
+
 	void Awake()
 	{
-		var appEntity = Contexts.sharedInstance.app.CreateEntity();
-		appEntity.AddErrorListener(this);
+		_appListener = Contexts.sharedInstance.app.CreateEntity();
+		_appListener.AddErrorListener(this);
 
 		this.gameObject.SetActive(false);
+	}
+
+	void OnDestroy()
+	{
+		_appListener.Destroy();
 	}
 
 	public void OnError(AppEntity entity, string value)
@@ -20,5 +27,6 @@ public class ErrorOverlay : MonoBehaviour, IErrorListener
 		if (!this.gameObject.activeSelf) {
 			this.gameObject.SetActive(true);
 		}
+		subtitle.text = value;
 	}
 }

@@ -78,7 +78,14 @@ public class GlobalRankController : MonoBehaviour, IGlobalRankListener, ITotalXp
         
         // When the achievements panel expands, this one collapses quickly so the two never stay
         // open together.
-        achievementsController.OnExpand += () => collapse(true);
+        achievementsController.OnExpand += collapseImmediately;
+    }
+
+    private void OnDestroy()
+    {
+        themeService.OnThemeChanged -= onThemeChanged;
+        achievementsController.OnExpand -= collapseImmediately;
+        _gameStateListener.Destroy();
     }
 
     private void Start()
@@ -164,6 +171,11 @@ public class GlobalRankController : MonoBehaviour, IGlobalRankListener, ITotalXp
             .AppendCallback(() => collapse(false)).Play();
 
         OnExpand?.Invoke();
+    }
+
+    private void collapseImmediately()
+    {
+        collapse(true);
     }
 
     private void collapse(bool immediately)

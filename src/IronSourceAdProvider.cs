@@ -21,6 +21,12 @@ public class IronSourceAdProvider : IAdProvider
     /// </summary>
     static GameObject _eventReceiver;
 
+    /// <summary>
+    /// The instance whose handlers are on the static SDK events. A later instance takes its place,
+    /// so no event runs twice.
+    /// </summary>
+    static IronSourceAdProvider _subscribed;
+
     Action _onInterstitialComplete;
     Action<bool> _onRewardedVideo;
     Action _onRewardedVideoFailed;
@@ -52,6 +58,9 @@ public class IronSourceAdProvider : IAdProvider
         IronSource.Agent.init(_configService.servicesConfig.GetIronSourceAppKey());
         IronSource.Agent.validateIntegration();
 
+        _subscribed?.unsubscribe();
+        _subscribed = this;
+
         // With noAds, banner and interstitial events are never subscribed or loaded. Rewarded
         // video is set up in every case.
         if (!_userDataService.noAds)
@@ -60,6 +69,30 @@ public class IronSourceAdProvider : IAdProvider
             initializeInterstitial();
         }
         initializeRewardedVideo();
+    }
+
+    void unsubscribe()
+    {
+        IronSourceEvents.onBannerAdLoadedEvent -= onBannerAdLoaded;
+        IronSourceEvents.onBannerAdLoadFailedEvent -= onBannerAdLoadFailed;
+        IronSourceEvents.onBannerAdClickedEvent -= onBannerAdClicked;
+        IronSourceEvents.onBannerAdScreenPresentedEvent -= onBannerAdScreenPresented;
+        IronSourceEvents.onBannerAdScreenDismissedEvent -= onBannerAdScreenDismissed;
+        IronSourceEvents.onBannerAdLeftApplicationEvent -= onBannerAdLeftApplication;
+        IronSourceEvents.onInterstitialAdReadyEvent -= onInterstitialAdReady;
+        IronSourceEvents.onInterstitialAdLoadFailedEvent -= onInterstitialAdLoadFailed;
+        IronSourceEvents.onInterstitialAdShowSucceededEvent -= onInterstitialAdShowSucceeded;
+        IronSourceEvents.onInterstitialAdShowFailedEvent -= onInterstitialAdShowFailed;
+        IronSourceEvents.onInterstitialAdClickedEvent -= onInterstitialAdClicked;
+        IronSourceEvents.onInterstitialAdOpenedEvent -= onInterstitialAdOpened;
+        IronSourceEvents.onInterstitialAdClosedEvent -= onInterstitialAdClosed;
+        IronSourceEvents.onRewardedVideoAdOpenedEvent -= onRewardedVideoAdOpened;
+        IronSourceEvents.onRewardedVideoAdClosedEvent -= onRewardedVideoAdClosed;
+        IronSourceEvents.onRewardedVideoAvailabilityChangedEvent -= onRewardedVideoAvailabilityChanged;
+        IronSourceEvents.onRewardedVideoAdStartedEvent -= onRewardedVideoAdStarted;
+        IronSourceEvents.onRewardedVideoAdEndedEvent -= onRewardedVideoAdEnded;
+        IronSourceEvents.onRewardedVideoAdRewardedEvent -= onRewardedVideoAdRewarded;
+        IronSourceEvents.onRewardedVideoAdShowFailedEvent -= onRewardedVideoAdShowFailed;
     }
 
     public void ShowBanner()
@@ -238,7 +271,11 @@ public class IronSourceAdProvider : IAdProvider
         _logger.Warn($"{nameof(onInterstitialAdLoadFailed)}({error})");
         _isLoadingInterstitial = false;
         _trackingService.TrackInterstitialFail();
-        destroyShowingAd();
+        // Only a pending interstitial is ended here; a rewarded video that is showing stays so.
+        if (_onInterstitialComplete != null)
+        {
+            destroyShowingAd();
+        }
         notifyInterstitialComplete();
     }
 

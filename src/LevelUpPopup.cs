@@ -51,6 +51,7 @@ public class LevelUpPopup : AbstractPopup, IShuffleBoostUnlockedListener, IPiece
 	public override string id { get { return "LevelUp"; } }
 
 	Contexts _contexts;
+	GameStateEntity _gameStateListener;
 	Transform _scaleContainer;
 	bool _didUnlockBoost;
 
@@ -61,11 +62,16 @@ public class LevelUpPopup : AbstractPopup, IShuffleBoostUnlockedListener, IPiece
 		base.Awake();
 		_contexts = Contexts.sharedInstance;
 		// Entity exists only to carry this popup's unlock listeners.
-		var gameStateEntity = _contexts.gameState.CreateEntity();
-		gameStateEntity.AddShuffleBoostUnlockedListener(this);
-		gameStateEntity.AddPieceScoreBoostUnlockedListener(this);
-		gameStateEntity.AddDoublePieceScoreBoostUnlockedListener(this);
-		gameStateEntity.AddScoreMultiplierBoostUnlockedListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddShuffleBoostUnlockedListener(this);
+		_gameStateListener.AddPieceScoreBoostUnlockedListener(this);
+		_gameStateListener.AddDoublePieceScoreBoostUnlockedListener(this);
+		_gameStateListener.AddScoreMultiplierBoostUnlockedListener(this);
+	}
+
+	void OnDestroy()
+	{
+		_gameStateListener.Destroy();
 	}
 
 	#endregion

@@ -7,16 +7,21 @@ public class LinkView : MonoBehaviour,
 	public LineRenderer link;
 
 	Contexts _contexts;
+	GameEntity _gameListener;
 	readonly List<Vector3> _linkPositions = new List<Vector3>();
 
 	static ThemeService themeService { get { return AppServices.themeService; } }
 
 	void Start() {
 		_contexts = Contexts.sharedInstance;
-		var entity = _contexts.game.CreateEntity();
-		entity.AddLinkHeadListener(this);
-		entity.AddLinkOriginRemovedListener(this);
+		_gameListener = _contexts.game.CreateEntity();
+		_gameListener.AddLinkHeadListener(this);
+		_gameListener.AddLinkOriginRemovedListener(this);
 		link.gameObject.SetActive(false);
+	}
+
+	void OnDestroy() {
+		_gameListener?.Destroy();
 	}
 
 	/// <summary>

@@ -19,6 +19,7 @@ public class LiveXPController : MonoBehaviour, IRoundStartedListener, ITotalXpEv
 	public AudioClip levelUpSound;
 
 	Contexts _contexts;
+	GameStateEntity _gameStateListener;
 	XpLevelHelper xpLevelHelper;
 
 	static ConfigService configService { get { return AppServices.configService; } }
@@ -33,12 +34,18 @@ public class LiveXPController : MonoBehaviour, IRoundStartedListener, ITotalXpEv
 		_contexts = Contexts.sharedInstance;
 		xpLevelHelper = XpLevelHelper.instance;
 
-		var stateEntity = _contexts.gameState.CreateEntity();
-		stateEntity.AddRoundStartedListener(this);
-		stateEntity.AddTotalXpEventsListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddRoundStartedListener(this);
+		_gameStateListener.AddTotalXpEventsListener(this);
 
 		themeService.OnThemeChanged += onThemeChanged;
 		onThemeChanged(themeService.currentTheme);
+	}
+
+	void OnDestroy()
+	{
+		themeService.OnThemeChanged -= onThemeChanged;
+		_gameStateListener.Destroy();
 	}
 
 	void onThemeChanged(ITheme theme)

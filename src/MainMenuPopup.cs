@@ -41,6 +41,8 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
 	public override string id { get { return "MainMenu"; } }
 
 	Contexts _contexts;
+	AppEntity _appListener;
+	GameStateEntity _gameStateListener;
 
 	#region MonoBehaviour
 
@@ -48,14 +50,21 @@ public class MainMenuPopup : AbstractPopup, IInitializedListener, IGamePausedLis
 	{
 		base.Awake();
 		_contexts = Contexts.sharedInstance;
-		var app = _contexts.app.CreateEntity();
-		app.AddInitializedListener(this);
+		_appListener = _contexts.app.CreateEntity();
+		_appListener.AddInitializedListener(this);
 
-		var gameState = _contexts.gameState.CreateEntity();
-		gameState.AddGamePausedListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddGamePausedListener(this);
 
 		// Subscribed once for the popup's lifetime, so a purchase made anywhere hides the button.
 		iapService.OnPurchase += onPurchase;
+	}
+
+	void OnDestroy()
+	{
+		iapService.OnPurchase -= onPurchase;
+		_appListener.Destroy();
+		_gameStateListener.Destroy();
 	}
 
 	#endregion

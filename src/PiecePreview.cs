@@ -11,18 +11,25 @@ public class PiecePreview : MonoBehaviour,
 	public PieceView piecePreview;
 	Contexts _contexts;
 	IGroup<GameEntity> _linked;
+	GameEntity _gameListener;
+	GameStateEntity _gameStateListener;
 
 	static ThemeService themeService { get { return AppServices.themeService; } }
 
 	void Start() {
 		_contexts = Contexts.sharedInstance;
 		_linked = _contexts.game.GetGroup(GameMatcher.Linked);
-		var game = _contexts.game.CreateEntity();
-		game.AddLinkHeadListener(this);
-		var gameState = _contexts.gameState.CreateEntity();
-		gameState.AddRoundStartedListener(this);
-		gameState.AddCurrentLinkScoreRemovedListener(this);
+		_gameListener = _contexts.game.CreateEntity();
+		_gameListener.AddLinkHeadListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddRoundStartedListener(this);
+		_gameStateListener.AddCurrentLinkScoreRemovedListener(this);
         piecePreview.gameObject.SetActive(false);
+	}
+
+	void OnDestroy() {
+		_gameListener?.Destroy();
+		_gameStateListener?.Destroy();
 	}
 
 	public void OnRoundStarted(GameStateEntity entity) {

@@ -34,6 +34,12 @@ public class ReachabilityOverlay : MonoBehaviour, IReachabilityListener {
 		}
 	}
 
+	void OnDestroy()
+	{
+		iapService.OnPurchase -= onPurchase;
+		_reachabilityListener?.Destroy();
+	}
+
 	#endregion
 
 	#region IReachabilityListener

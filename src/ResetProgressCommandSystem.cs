@@ -39,8 +39,9 @@ public sealed class ResetProgressCommandSystem : ReactiveSystem<CommandEntity> {
         _contexts.gameState.ReplacePieceScoreBoosts(0);
         _contexts.gameState.ReplaceTotalXpEvents(0);
         _contexts.gameState.ReplaceXpLevel(0);
-        // Both the multiplier and the XP level are set to 0 after the refund has been read.
-        _contexts.gameState.ReplaceScoreMultiplier(0);
+        // The XP level goes to 0 and the multiplier back to its base 1 after the refund has been
+        // read.
+        _contexts.gameState.ReplaceScoreMultiplier(1);
         _contexts.gameState.ReplaceAchievementsType("none");
         
         _contexts.gameState.ReplacePopsAchievement(0, -1);

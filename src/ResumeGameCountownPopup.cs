@@ -20,16 +20,22 @@ public class ResumeGameCountownPopup : MonoBehaviour, IResumeGameCountdownListen
 	public float interval = 1.0f;
 
 	Contexts _contexts;
+	GameStateEntity _gameStateListener;
 
 	#region MonoBehaviour
 
 	void Awake()
 	{
 		_contexts = Contexts.sharedInstance;
-		var gameStateEntity = _contexts.gameState.CreateEntity();
-		gameStateEntity.AddResumeGameCountdownListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddResumeGameCountdownListener(this);
 		
 		timerIndicator.gameObject.SetActive(false);
+	}
+
+	void OnDestroy()
+	{
+		_gameStateListener.Destroy();
 	}
 
 	#endregion

@@ -49,6 +49,11 @@ public class SettingsPopup : AbstractPopup {
 		iapService.OnPurchase += onPurchase;
 	}
 
+	void OnDestroy()
+	{
+		iapService.OnPurchase -= onPurchase;
+	}
+
 	#endregion
 
 	public override void Show(Action onShowComplete)

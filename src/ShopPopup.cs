@@ -26,8 +26,13 @@ public class ShopPopup : AbstractPopup
 	{
 		base.Awake();
 		_contexts = Contexts.sharedInstance;
-		// Subscribed once for the popup's whole lifetime. Nothing shown here unsubscribes it.
+		// Subscribed once for the popup's whole lifetime; OnDestroy unsubscribes it.
 		iapService.OnPurchase += onPurchase;
+	}
+
+	private void OnDestroy()
+	{
+		iapService.OnPurchase -= onPurchase;
 	}
 
 	public override void Show(System.Action onShowComplete)

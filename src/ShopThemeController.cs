@@ -14,8 +14,12 @@ public class ShopThemeController : MonoBehaviour
 	private void Start()
 	{
 		applyTheme(themeService.currentTheme);
-		// Subscribed with no matching unsubscribe in this class.
 		themeService.OnThemeChanged += applyTheme;
+	}
+
+	private void OnDestroy()
+	{
+		themeService.OnThemeChanged -= applyTheme;
 	}
 
 	private void applyTheme(ITheme theme)

@@ -18,6 +18,11 @@ public class ThemeController : MonoBehaviour
 		themeService.OnThemeChanged += applyTheme;
 	}
 
+	void OnDestroy()
+	{
+		themeService.OnThemeChanged -= applyTheme;
+	}
+
 	void applyTheme(ITheme theme)
 	{
 		cam.backgroundColor = theme.backgroundColor;

@@ -19,6 +19,10 @@ public class ThemePopup : AbstractPopup {
 		themeService.OnThemeChanged += applyTheme;
 	}
 
+	void OnDestroy() {
+		themeService.OnThemeChanged -= applyTheme;
+	}
+
 	void applyTheme(ITheme theme) {
 		foreach (var themePreview in GetComponentsInChildren<ThemePreview>()) {
 			themePreview.radio.sprite = themePreview.theme == theme

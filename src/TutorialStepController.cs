@@ -8,16 +8,22 @@ public class TutorialStepController : UnityEngine.MonoBehaviour, ICurrentTutoria
 	public TutorialStepView[] tutorialSteps;
 
 	Contexts _contexts;
+	GameStateEntity _gameStateListener;
 
 	void Awake()
 	{
 		_contexts = Contexts.sharedInstance;
-		var stateEntity = _contexts.gameState.CreateEntity();
-		stateEntity.AddCurrentTutorialStepListener(this);
-		stateEntity.AddGamePausedListener(this);
-		stateEntity.AddGamePausedRemovedListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddCurrentTutorialStepListener(this);
+		_gameStateListener.AddGamePausedListener(this);
+		_gameStateListener.AddGamePausedRemovedListener(this);
 
 		hideAll();
+	}
+
+	void OnDestroy()
+	{
+		_gameStateListener.Destroy();
 	}
 
 	public void OnCurrentTutorialStep(GameStateEntity entity, int value)

@@ -27,6 +27,15 @@ public class UIFinger : MonoBehaviour
         themeService.OnThemeChanged += applyTheme;
     }
 
+    /// <summary>
+    /// Lets go of the service and the finger entity, so the next scene's finger can register.
+    /// </summary>
+    void OnDestroy()
+    {
+        themeService.OnThemeChanged -= applyTheme;
+        Contexts.sharedInstance.game.RemoveFinger();
+    }
+
     void applyTheme(ITheme theme)
     {
         fingerUp.color = theme.fingerColor;

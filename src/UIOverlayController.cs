@@ -38,6 +38,8 @@ public class UIOverlayController : MonoBehaviour,
 	public Image infoButtonImage;
 	public ShuffleButton shuffleButton;
 	Contexts _contexts;
+	GameEntity _gameListener;
+	GameStateEntity _gameStateListener;
 	Tweener _scoreMultiplierLabelScaleTween;
 	Sequence _scoreMultiplierLabelColorTween;
 	Sequence _notificationColorTween;
@@ -54,21 +56,21 @@ public class UIOverlayController : MonoBehaviour,
 	/// </summary>
 	void Awake() {
 		_contexts = Contexts.sharedInstance;
-		var game = _contexts.game.CreateEntity();
-		game.AddDoublePieceScoreBoostedListener(this);
-		game.AddShuffleBoostedListener(this);
-		game.AddScoreMultiplierBoostedListener(this);
+		_gameListener = _contexts.game.CreateEntity();
+		_gameListener.AddDoublePieceScoreBoostedListener(this);
+		_gameListener.AddShuffleBoostedListener(this);
+		_gameListener.AddScoreMultiplierBoostedListener(this);
 
-		var gameState = _contexts.gameState.CreateEntity();
-		gameState.AddRoundStartedListener(this);
-		gameState.AddGamePausedListener(this);
-		gameState.AddGamePausedRemovedListener(this);
-		gameState.AddScoreListener(this);
-		gameState.AddScoreMultiplierListener(this);
-		gameState.AddScoreMultiplierBoostsListener(this);
-		gameState.AddTutorialCompleteListener(this);
-		gameState.AddPurchasedBoostsListener(this);
-		gameState.AddShuffleBoostUnlockedListener(this);
+		_gameStateListener = _contexts.gameState.CreateEntity();
+		_gameStateListener.AddRoundStartedListener(this);
+		_gameStateListener.AddGamePausedListener(this);
+		_gameStateListener.AddGamePausedRemovedListener(this);
+		_gameStateListener.AddScoreListener(this);
+		_gameStateListener.AddScoreMultiplierListener(this);
+		_gameStateListener.AddScoreMultiplierBoostsListener(this);
+		_gameStateListener.AddTutorialCompleteListener(this);
+		_gameStateListener.AddPurchasedBoostsListener(this);
+		_gameStateListener.AddShuffleBoostUnlockedListener(this);
 		moveMultiplierLabel.gameObject.SetActive(false);
 
 		setupButtons();
@@ -86,6 +88,12 @@ public class UIOverlayController : MonoBehaviour,
 		onThemeChanged(themeService.currentTheme);
 
 		hideUI();
+	}
+
+	void OnDestroy() {
+		themeService.OnThemeChanged -= onThemeChanged;
+		_gameListener.Destroy();
+		_gameStateListener.Destroy();
 	}
 
 	void onThemeChanged(ITheme theme) {

@@ -19,6 +19,11 @@ public class UIThemeController : MonoBehaviour
 		themeService.OnThemeChanged += applyTheme;
 	}
 
+	void OnDestroy()
+	{
+		themeService.OnThemeChanged -= applyTheme;
+	}
+
 	void applyTheme(ITheme theme)
 	{
 		foreach (var label in labels) {

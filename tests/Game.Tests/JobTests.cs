@@ -1,4 +1,8 @@
+using System;
+using System.Collections;
 using System.Linq;
+using Entitas;
+using UnityEngine;
 using Xunit;
 
 /// <summary>
@@ -123,5 +127,47 @@ public class JobTests {
         Assert.True(string.IsNullOrEmpty(user.saveGame));
         Assert.Equal(refund, gameState.scoreMultiplierBoosts.value);
         Assert.Equal(1, gameState.scoreMultiplier.value);
+    }
+
+    [Fact]
+    public void ChosenThemeRecoloursTheUiAndAnUnloadedSceneLeavesNoDestroyedObjectCalled() {
+        var game = new TestGame(TestGame.TutorialDone);
+        Assert.True(game.Tap("MainMenuPopup.playButton"));
+        game.Frames(1f);
+        var label = game.scene.Get<UIThemeController>().labels[0];
+        Assert.True(game.Tap("UIOverlayController.pauseButton"));
+        Assert.True(game.Tap("MainMenuPopup.settingsButton"));
+        Assert.True(game.Tap("SettingsPopup.themeButton"));
+        Assert.True(game.Tap("ThemePreview_Night.selectButton"));
+        var night = AppServices.themeService.themes["Night"];
+        Assert.Same(night, AppServices.themeService.currentTheme);
+        Assert.Equal(night.uiTextColor, label.color);
+
+        // A scene unload destroys every object; the services and contexts live on.
+        foreach (var root in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null)) {
+            UnityEngine.Object.Destroy(root.gameObject);
+        }
+        AppServices.themeService.SetTheme("Default");
+        game.contexts.gameState.ReplaceGlobalRank(0.5f);
+        game.contexts.gameState.isResumeGameCountdown = true;
+        game.contexts.app.isAsyncLoading = true;
+        StandInEngine.RunFrame(Scene.FrameTime);
+
+        Assert.Equal(night.uiTextColor, label.color);
+        Predicate<object> destroyed = o => o is UnityEngine.Object u && u == null;
+        Assert.DoesNotContain(handlers(AppServices.themeService, "OnThemeChanged").Concat(handlers(AppServices.iapService, "OnPurchase")), destroyed);
+        // Piece views go with their pieces; a skip button that was never shown was never active, so
+        // it gets no OnDestroy.
+        var listeners = game.contexts.allContexts.SelectMany(c => (IEntity[])c.GetType().GetMethod("GetEntities", Type.EmptyTypes).Invoke(c, null))
+            .Where(e => !(e is GameEntity g && g.isPiece))
+            .SelectMany(e => e.GetComponents()).Where(c => c.GetType().Name.EndsWith("ListenerComponent"))
+            .SelectMany(c => ((IEnumerable)c.GetType().GetField("value").GetValue(c)).Cast<object>())
+            .Where(o => !(o is AbstractSkipBoostButton));
+        Assert.DoesNotContain(listeners, destroyed);
+    }
+
+    static object[] handlers(object service, string name) {
+        var handler = (Delegate)service.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(service);
+        return handler == null ? new object[0] : handler.GetInvocationList().Select(d => d.Target).ToArray();
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Facebook.Unity;
 using Xunit;
 
 /// <summary>
@@ -96,5 +97,19 @@ public class SdkTests {
         Assert.True(AppServices.userDataService.noAds);
         game.Frames(Scene.FrameTime);
         Assert.Equal(130, AppServices.userDataService.purchasedBoosts);
+    }
+
+    [Fact]
+    public void ALaterAdProviderTakesOverTheSdkEventsSoARewardedVideoIsTrackedOnce() {
+        new TestGame(TestGame.TutorialDone);
+        // The scene loads again: a second provider on the same static SDK events.
+        var game = new TestGame(TestGame.TutorialDone);
+        var shows = FB.loggedEvents.Count(e => e.Contains("fb_mobile_content_view"));
+        var rewards = new List<bool>();
+        AppServices.adService.ShowRewardedVideo("BoostShuffle", rewards.Add, null, null);
+        game.Frames(0.5f);
+
+        Assert.Equal(new[] { true }, rewards);
+        Assert.Equal(shows + 1, FB.loggedEvents.Count(e => e.Contains("fb_mobile_content_view")));
     }
 }
