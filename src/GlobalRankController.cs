@@ -137,8 +137,7 @@ public class GlobalRankController : MonoBehaviour, IGlobalRankListener, ITotalXp
     {
         // The rank value runs from 0 to 1, and the label shows the remaining top share. For
         // example, 0.873 becomes 87, giving "13%".
-        var text = "<sprite=3 tint=1>" + (100 - (int)(value * 100f)) + "%";
-        rankPercentageLabel.text = text;
+        rankPercentageLabel.text = "<sprite=3 tint=1>" + (100 - (int)(value * 100f)) + "%";
     }
 
     #endregion

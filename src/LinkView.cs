@@ -44,7 +44,7 @@ public class LinkView : MonoBehaviour,
 		for (var e = _contexts.game.linkOriginEntity; e != null; e = e.hasNextLink ? e.nextLink.value : null) {
 			var position = e.position.value;
 			// The z coordinate is dropped, so all points lie at z zero.
-			_linkPositions.Add(new Vector3(e.position.value.x, position.y));
+			_linkPositions.Add(new Vector3(position.x, position.y));
 		}
 
 		link.positionCount = _linkPositions.Count;

@@ -30,8 +30,6 @@ public class SafeAreaCanvas : AbstractSafeArea
 
     protected override void UpdateLayout(Rect safeArea)
     {
-        var size = safeArea.size;
-
         var borderSize = new Vector2(Screen.width - safeArea.width, Screen.height - safeArea.height);
         // Adding the border back onto the screen size gives a reference resolution scaled up by
         // the same ratio. Example: a 200px border on a 2000px height gives a modifier of 1.1.
