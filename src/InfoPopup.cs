@@ -127,12 +127,12 @@ public class InfoPopup : AbstractPopup {
 	/// </summary>
 	BigInteger getScoreAtIndex(int index)
 	{
-		BigInteger pieceAtIndex = configService.gameConfig.spawnScores[index];
+		BigInteger scoreAtIndex = configService.gameConfig.spawnScores[index];
 		for (int i = 0; i < _contexts.gameState.pieceScoreBoosts.value; i++)
 		{
-			pieceAtIndex *= 2;
+			scoreAtIndex *= 2;
 		}
-		return pieceAtIndex;
+		return scoreAtIndex;
 	}
 
 	protected override void onShown()

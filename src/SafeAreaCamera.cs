@@ -36,9 +36,9 @@ public class SafeAreaCamera : AbstractSafeArea
 
         // A positive value means the top inset is larger than the bottom one. The camera moves up
         // by that difference so the view centres on the safe area.
-        float yAxis = Screen.height - safeArea.yMax - safeArea.yMin;
+        float insetDifference = Screen.height - safeArea.yMax - safeArea.yMin;
         float unitsPerPixel = Camera.main.orthographicSize / Screen.height;
 
-        transform.position = _position + new Vector3(0.0f, yAxis * unitsPerPixel, 0.0f);
+        transform.position = _position + new Vector3(0.0f, insetDifference * unitsPerPixel, 0.0f);
     }
 }

@@ -180,12 +180,12 @@ public class UIOverlayController : MonoBehaviour,
 		// Particles are spawned only in a running round and take the label's colour at that
 		// moment.
 		if (_contexts.gameState.isRoundStarted){
-			var new_particle = Instantiate(scoreMultiplierParticleSystem, scoreMultiplierParticleSystem.transform.position, scoreMultiplierParticleSystem.transform.rotation);
-			var mainModuleParticle = new_particle.GetComponentInChildren<ParticleSystem>();
-			var mainModule = mainModuleParticle.main;
+			var particleObject = Instantiate(scoreMultiplierParticleSystem, scoreMultiplierParticleSystem.transform.position, scoreMultiplierParticleSystem.transform.rotation);
+			var particle = particleObject.GetComponentInChildren<ParticleSystem>();
+			var mainModule = particle.main;
 			mainModule.startColor = scoreMultiplierLabel.color;
-			new_particle.SetActive(transform);
-			mainModuleParticle.Play();
+			particleObject.SetActive(transform);
+			particle.Play();
 		}
 	}
 
@@ -209,17 +209,17 @@ public class UIOverlayController : MonoBehaviour,
 		// get the theme for the notification color
 		moveMultiplierLabel.color = themeService.currentTheme.notificationColor;
 		moveMultiplierLabel.text = message;
-		var c = moveMultiplierLabel.color;
-		c.a = 0;
-		var c2 = moveMultiplierLabel.color;
-		c2.a = 1;
-		moveMultiplierLabel.color = c;
+		var hideColor = moveMultiplierLabel.color;
+		hideColor.a = 0;
+		var shownColor = moveMultiplierLabel.color;
+		shownColor.a = 1;
+		moveMultiplierLabel.color = hideColor;
 		if (_notificationColorTween != null) _notificationColorTween.Kill();
 		_notificationColorTween =
 			DOTween.Sequence().Append(
-				DOTween.To(() => moveMultiplierLabel.color, x => moveMultiplierLabel.color = x, c2, 0.8f)
+				DOTween.To(() => moveMultiplierLabel.color, x => moveMultiplierLabel.color = x, shownColor, 0.8f)
 			).Append(
-				DOTween.To(() => moveMultiplierLabel.color, x => moveMultiplierLabel.color = x, c, 0.8f)
+				DOTween.To(() => moveMultiplierLabel.color, x => moveMultiplierLabel.color = x, hideColor, 0.8f)
 			).Play();
 		moveMultiplierLabel.transform.localScale = Vector3.zero;
 		if (_notificationTween != null) _notificationTween.Kill();
