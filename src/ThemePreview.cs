@@ -68,16 +68,16 @@ public class ThemePreview : MonoBehaviour {
 		// the others use the first ten entries of pieceColors, which must therefore hold at least
 		// ten colours.
 		if (theme.usePredefinedPieces) {
-			colorPreview0.SetEmoji(themeService.GetPredefinedPiece(theme, (2)));
-			colorPreview1.SetEmoji(themeService.GetPredefinedPiece(theme, (4)));
-			colorPreview2.SetEmoji(themeService.GetPredefinedPiece(theme, (8)));
-			colorPreview3.SetEmoji(themeService.GetPredefinedPiece(theme, (16)));
-			colorPreview4.SetEmoji(themeService.GetPredefinedPiece(theme, (32)));
-			colorPreview5.SetEmoji(themeService.GetPredefinedPiece(theme, (64)));
-			colorPreview6.SetEmoji(themeService.GetPredefinedPiece(theme, (128)));
-			colorPreview7.SetEmoji(themeService.GetPredefinedPiece(theme, (256)));
-			colorPreview8.SetEmoji(themeService.GetPredefinedPiece(theme, (512)));
-			colorPreview9.SetEmoji(themeService.GetPredefinedPiece(theme, (1024)));
+			colorPreview0.SetEmoji(themeService.GetPredefinedPiece(theme, 2));
+			colorPreview1.SetEmoji(themeService.GetPredefinedPiece(theme, 4));
+			colorPreview2.SetEmoji(themeService.GetPredefinedPiece(theme, 8));
+			colorPreview3.SetEmoji(themeService.GetPredefinedPiece(theme, 16));
+			colorPreview4.SetEmoji(themeService.GetPredefinedPiece(theme, 32));
+			colorPreview5.SetEmoji(themeService.GetPredefinedPiece(theme, 64));
+			colorPreview6.SetEmoji(themeService.GetPredefinedPiece(theme, 128));
+			colorPreview7.SetEmoji(themeService.GetPredefinedPiece(theme, 256));
+			colorPreview8.SetEmoji(themeService.GetPredefinedPiece(theme, 512));
+			colorPreview9.SetEmoji(themeService.GetPredefinedPiece(theme, 1024));
 		} else {
 			colorPreview0.SetNormalPieceColor(defaultSprite, theme.pieceColors[0]);
 			colorPreview1.SetNormalPieceColor(defaultSprite, theme.pieceColors[1]);
