@@ -1,3 +1,5 @@
+using Entitas;
+
 /// <summary>
 /// This reacts to entities that gain CleanupPreviousRound. It destroys every piece and then starts
 /// a new round through the input-action context.
@@ -10,7 +12,7 @@ public sealed class CleanupPreviousRoundCommandSystem : Entitas.ReactiveSystem<C
     }
 
     protected override Entitas.ICollector<CommandEntity> GetTrigger(Entitas.IContext<CommandEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector(context, CommandMatcher.CleanupPreviousRound);
+        return context.CreateCollector(CommandMatcher.CleanupPreviousRound);
     }
 
     /// <summary>
@@ -24,11 +26,11 @@ public sealed class CleanupPreviousRoundCommandSystem : Entitas.ReactiveSystem<C
     protected override void Execute(System.Collections.Generic.List<CommandEntity> entities) {
         // SingleEntity throws if more than one cleanup command was collected in the same pass.
         // Callers must issue at most one per frame.
-        var command = Entitas.CollectionExtension.SingleEntity(entities);
+        var command = entities.SingleEntity();
         cleanup(GameMatcher.Piece);
         // A start round is requested only after all pieces are marked destroyed, so the new round
         // never sees old pieces.
-        StartRoundInputActionContextExtension.CreateStartRound(_contexts.inputAction);
+        _contexts.inputAction.CreateStartRound();
         command.isProcessed = true;
     }
 
