@@ -38,21 +38,21 @@ public sealed class LinkCommandSystem : ReactiveSystem<CommandEntity> {
     void updateLinks(GameEntity entity) {
         // With no head yet, the touched piece starts a new chain as both origin and head.
         if (_contexts.game.isLinkHead) {
-            var h = _contexts.game.linkHeadEntity;
+            var head = _contexts.game.linkHeadEntity;
             
             // remove if already in linked 
-            if (h.hasPreviousLink && h.previousLink.value == entity) {
+            if (head.hasPreviousLink && head.previousLink.value == entity) {
                 // Touching the piece just before the head steps back: the head leaves the chain
                 // and that piece becomes head again.
-                h.isLinked = false;
-                h.RemovePreviousLink();
+                head.isLinked = false;
+                head.RemovePreviousLink();
                 entity.RemoveNextLink();
             }
             
             // link only if not already
             else if (!entity.hasNextLink) {
-                h.ReplaceNextLink(entity);
-                entity.ReplacePreviousLink(h);
+                head.ReplaceNextLink(entity);
+                entity.ReplacePreviousLink(head);
             }
             
             // if already, abort link operation
@@ -61,7 +61,7 @@ public sealed class LinkCommandSystem : ReactiveSystem<CommandEntity> {
                 return;
             }
 
-            h.isLinkHead = false;
+            head.isLinkHead = false;
             entity.isLinked = true;
             entity.isLinkHead = true;
         }
