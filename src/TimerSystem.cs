@@ -25,9 +25,9 @@ public class TimerSystem : ReactiveSystem<GameStateEntity>
 
     protected override void Execute(List<GameStateEntity> entities)
     {
-        foreach (GameStateEntity gsm in _timers)
+        foreach (GameStateEntity entity in _timers)
         {
-            gsm.ReplaceTimer(gsm.timer.value + 1);
+            entity.ReplaceTimer(entity.timer.value + 1);
         }
     }
 }
