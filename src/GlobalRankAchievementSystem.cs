@@ -30,10 +30,10 @@ public sealed class GlobalRankAchievementSystem : MultiReactiveSystem<GameStateE
     {
         var globalRankAchievement = _contexts.gameState.globalRankAchievement;
         float diff = globalRankAchievement.targetRank - globalRankAchievement.startRank;
-        float newRank = _contexts.gameState.globalRank.value - globalRankAchievement.startRank;
+        float rankGain = _contexts.gameState.globalRank.value - globalRankAchievement.startRank;
         // Example: start 0.30, target 0.40, rank 0.35 gives 0.05 / 0.10 = 0.5. Equal start and
         // target divide by zero.
-        float progress = newRank / diff;
+        float progress = rankGain / diff;
         _contexts.gameState.ReplaceAchievementProgress(progress);
     }
 }

@@ -31,16 +31,16 @@ public sealed class StartGlobalRankAchievementSystem : ReactiveSystem<GameStateE
         if (_contexts.gameState.isRestartAchievement || globalRankAchievement.targetRank == -1f)
         {
             // round so that when presenting to user there are no rounding errors
-            var diff = currentRank + (
+            var targetRank = currentRank + (
                 currentRank < 0.5f
                 ? configService.gameConfig.globalRankAchievementIntervalUnder50
                 : configService.gameConfig.globalRankAchievementIntervalAbove50);
             // Truncates toward zero to two decimals: 0.4567 becomes 0.45.
-            diff = ((int)(diff * 100)) / 100f;
+            targetRank = ((int)(targetRank * 100)) / 100f;
 
             _contexts.gameState.ReplaceGlobalRankAchievement(
                 currentRank,
-                Math.Min(0.99f, diff)
+                Math.Min(0.99f, targetRank)
             );
         }
         else
