@@ -33,10 +33,9 @@ public sealed class StartRoundCommandSystem : ReactiveSystem<CommandEntity> {
         _contexts.gameState.isWaitingForUserInput = true;
         
         // xp system
-        var h = XpLevelHelper.instance;
         // Xp events are first recalculated with lost progress, and the level index comes from that
         // result.
-        var totalXp = h.GetTotalEventsWithLostProgress(_contexts.gameState.totalXpEvents.value);
+        var totalXp = XpLevelHelper.instance.GetTotalEventsWithLostProgress(_contexts.gameState.totalXpEvents.value);
         _contexts.gameState.ReplaceTotalXpEvents(totalXp);
         var currentIndex = XpLevelHelper.instance.GetCurrentIndex(_contexts.gameState.totalXpEvents.value);
         // The current index must lie inside levelUpForcedTimeIntervals or this throws.
