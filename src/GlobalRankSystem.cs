@@ -58,7 +58,7 @@ public sealed class GlobalRankSystem : ReactiveSystem<GameStateEntity>
     /// </summary>
     private static float calculateRankPercentage(int value, int slope)
     {
-        return -(1f/(((float)value)/((float)slope)+1) - 1);
+        return -(1f / ((float)value / slope + 1) - 1);
     }
     #endregion
 }
