@@ -23,7 +23,7 @@ public sealed class SafeAreaSystem : IInitializeSystem
 
         // This is the y coordinate of the safe area's top edge, not an inset. It is turned into an
         // inset when SetSafeArea is called below.
-        var top = (int)(safeArea.yMax);
+        var top = (int)safeArea.yMax;
         var bottom = (int)safeArea.yMin;
         var left = (int)safeArea.xMin;
         var right = Screen.width - (int)safeArea.xMax;
