@@ -151,7 +151,7 @@ public sealed class BoostShuffleCommandSystem : ReactiveSystem<CommandEntity>
         {
             IGrouping<BigInteger, GameEntity> group = orderedGroups[i];
 
-            foreach (GameEntity e in @group)
+            foreach (GameEntity e in group)
             {
                 Vector2Int location = freeLocations[0];
                 e.ReplaceForcePosition(location);
