@@ -1,5 +1,3 @@
-using System.Numerics;
-
 /// <summary>
 /// First tutorial board: one row of five 2s. Linking all five passes the step.
 /// </summary>
@@ -11,11 +9,11 @@ public class Step0 : ITutorialStep
 	{
 		Contexts.sharedInstance.gameState.ReplaceBoard(5, 1);
 		// isRefilled is set on every piece created here.
-		entityService.CreatePiece(0f + 1f, 0f + 0f, (BigInteger)2).isRefilled = true;
-		entityService.CreatePiece(0f + 2f, 0f + 0f, (BigInteger)2).isRefilled = true;
-		entityService.CreatePiece(0f + 3f, 0f + 0f, (BigInteger)2).isRefilled = true;
-		entityService.CreatePiece(0f + 4f, 0f + 0f, (BigInteger)2).isRefilled = true;
-		entityService.CreatePiece(0f + 5f, 0f + 0f, (BigInteger)2).isRefilled = true;
+		entityService.CreatePiece(1f, 0f, 2).isRefilled = true;
+		entityService.CreatePiece(2f, 0f, 2).isRefilled = true;
+		entityService.CreatePiece(3f, 0f, 2).isRefilled = true;
+		entityService.CreatePiece(4f, 0f, 2).isRefilled = true;
+		entityService.CreatePiece(5f, 0f, 2).isRefilled = true;
 	}
 
 	public bool VerifyCorrectInput()

@@ -1,5 +1,3 @@
-using System.Numerics;
-
 public class Step2 : ITutorialStep
 {
 	private static EntityService entityService => GameServices.entityService;
@@ -7,10 +5,10 @@ public class Step2 : ITutorialStep
 	public void CreateBoard()
 	{
 		Contexts.sharedInstance.gameState.ReplaceBoard(5, 2);
-		entityService.CreatePiece(1f + 0f, 0f + 0f, (BigInteger)2).isRefilled = true;
-		entityService.CreatePiece(2f + 0f, 0f + 0f, (BigInteger)4).isRefilled = true;
-		entityService.CreatePiece(3f + 0f, 0f + 0f, (BigInteger)8).isRefilled = true;
-		entityService.CreatePiece(4f + 0f, 0f + 0f, (BigInteger)2).isRefilled = true;
+		entityService.CreatePiece(1f, 0f, 2).isRefilled = true;
+		entityService.CreatePiece(2f, 0f, 4).isRefilled = true;
+		entityService.CreatePiece(3f, 0f, 8).isRefilled = true;
+		entityService.CreatePiece(4f, 0f, 2).isRefilled = true;
 	}
 
 	public bool VerifyCorrectInput()
