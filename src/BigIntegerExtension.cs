@@ -36,8 +36,8 @@ public static class BigIntegerExtension
                 if (includeDecimals)
                 {
                     // Decimals are truncated, not rounded: 1,239,999 gives 1.23.
-                    float num = ((float) (value / BigInteger.Pow(10, i * 3))) / 1000;
-                    return ((Math.Truncate(num * 100f)/100).ToString("0.##") + numberAbbreviations[i]);
+                    float scaledValue = ((float) (value / BigInteger.Pow(10, i * 3))) / 1000;
+                    return ((Math.Truncate(scaledValue * 100f)/100).ToString("0.##") + numberAbbreviations[i]);
                 }
                 return (value / BigInteger.Pow(10, i * 3) / 1000) + (numberAbbreviations[i]);
             }
@@ -55,25 +55,25 @@ public static class BigIntegerExtension
             return "0";
         
         int log2 = (int) BigInteger.Log(value, 2);
-        int log4 = log2 / 10;
+        int log1024 = log2 / 10;
 
-        if (log4 == 0)
+        if (log1024 == 0)
             return value.ToString();
 
         // From 47 steps of 1024 upward there is no suffix, so e1 notation is used.
-        if (log4 >= numberAbbreviations.Length)
+        if (log1024 >= numberAbbreviations.Length)
             return value.ToString("e1");
 
         string endString;
         if (includeDecimals)
         {
-            float num = ((float) (value / BigInteger.Pow(2, (log4 - 1) * 10))) / 1024;
-            endString = (Math.Truncate(num * 100f)/100).ToString("0.##");
+            float scaledValue = ((float) (value / BigInteger.Pow(2, (log1024 - 1) * 10))) / 1024;
+            endString = (Math.Truncate(scaledValue * 100f)/100).ToString("0.##");
         }
         else
             endString = ((int) Math.Pow(2, log2 % 10)).ToString();
 
-        endString += numberAbbreviations[Math.Min(log4, numberAbbreviations.Length) - 1];
+        endString += numberAbbreviations[Math.Min(log1024, numberAbbreviations.Length) - 1];
 
         return endString;
     }
