@@ -43,8 +43,7 @@ public class AppServices : IAsyncService {
 
         // Seed taken from the current millisecond, so it falls in 0 to 999; a single generator
         // then seeds Unity's random and both random services, giving each its own stream.
-        int ms = timeService.now.Millisecond;
-        var rand = new System.Random(ms);
+        var rand = new System.Random(timeService.now.Millisecond);
         UnityEngine.Random.InitState(rand.Next());
 
         gameRandomService = _services.Add(new RandomService(rand.Next()));
