@@ -89,7 +89,7 @@ public class XpLevelHelper
 			_xpGains = _xp - previousXp;
 		}
 
-		_progress = (float)(totalEvents - startEvents) / (float)(targetEvents - startEvents);
+		_progress = (float)(totalEvents - startEvents) / (targetEvents - startEvents);
 		_remainingXpToNextLevel = targetEvents - totalEvents;
 	}
 
