@@ -113,8 +113,8 @@ public class AdService : IInitializedListener, IApplicationPausedListener {
     /// still returning false.
     /// </summary>
     bool isAdFree() {
-        var adFreeSeconds = (_timeService.now - _lastInterstitial).TotalSeconds;
-        var adFreeSecondsNotElapsed = adFreeSeconds < _configService.gameConfig.adFreeSeconds;
+        var secondsSinceInterstitial = (_timeService.now - _lastInterstitial).TotalSeconds;
+        var adFreeSecondsNotElapsed = secondsSinceInterstitial < _configService.gameConfig.adFreeSeconds;
         var adFreeTriesNotExhausted = _skippedInterstitials < _configService.gameConfig.adFreeTries;
         // The reset happens after the tries check, so this call still reports "not ad free".
         if (_skippedInterstitials >= _configService.gameConfig.adFreeTries) {
