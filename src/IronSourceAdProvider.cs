@@ -321,8 +321,7 @@ public class IronSourceAdProvider : IAdProvider
     {
         if (_onInterstitialComplete != null)
         {
-            var onInterstitialComplete = _onInterstitialComplete;
-            MainThreadDispatcher.Queue(onInterstitialComplete);
+            MainThreadDispatcher.Queue(_onInterstitialComplete);
             _onInterstitialComplete = null;
         }
     }
