@@ -1,13 +1,7 @@
-using System;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 public sealed partial class GameContext : Entitas.Context<GameEntity> {
-
-    /// <summary>
-    /// Never assigned in the code here, so it stays null.
-    /// </summary>
-    static Func<IEntity, IAERC> go;
 
     /// <summary>
     /// The zero is the first creation index for entities. Passing SafeAERC gives each entity
