@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
@@ -18,7 +17,7 @@ public sealed class GameEntity : Entity {
     /// Add expects the component to be absent. Use ReplaceAsset when the entity may already have
     /// one.
     /// </summary>
-    public void AddAsset(String newValue) {
+    public void AddAsset(string newValue) {
         var index = GameComponentsLookup.Asset;
         AssetComponent component = CreateComponent<AssetComponent>(index);
         component.value = newValue;
@@ -30,7 +29,7 @@ public sealed class GameEntity : Entity {
     /// from the pool instead of changing the old one, so listeners see a new instance carrying the
     /// new value.
     /// </summary>
-    public void ReplaceAsset(String newValue) {
+    public void ReplaceAsset(string newValue) {
         var index = GameComponentsLookup.Asset;
         AssetComponent component = CreateComponent<AssetComponent>(index);
         component.value = newValue;
