@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ResumeGameCountdownEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ResumeGameCountdownComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IResumeGameCountdownListener> _listenerBuffer;

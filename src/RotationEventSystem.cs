@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class RotationEventSystem : Entitas.ReactiveSystem<GameEntity> {
 
-    /// Event system for RotationComponent
     readonly System.Collections.Generic.List<IRotationListener> _listenerBuffer;
 
     public RotationEventSystem(Contexts contexts) : base(contexts.game) {

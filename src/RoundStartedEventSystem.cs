@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class RoundStartedEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for RoundStartedComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IRoundStartedListener> _listenerBuffer;

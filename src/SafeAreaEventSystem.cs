@@ -3,7 +3,6 @@
 /// </summary>
 public sealed class SafeAreaEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for SafeAreaComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<ISafeAreaListener> _listenerBuffer;

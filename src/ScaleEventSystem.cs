@@ -3,7 +3,6 @@
 /// </summary>
 public sealed class ScaleEventSystem : Entitas.ReactiveSystem<GameEntity> {
 
-    /// Event system for ScaleComponent
     readonly System.Collections.Generic.List<IScaleListener> _listenerBuffer;
 
     public ScaleEventSystem(Contexts contexts) : base(contexts.game) {

@@ -3,7 +3,6 @@
 /// </summary>
 public sealed class ScoreEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ScoreComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreListener> _listenerBuffer;

@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ScoreMultiplierBoostInfoSeenEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ScoreMultiplierBoostInfoSeenComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreMultiplierBoostInfoSeenListener> _listenerBuffer;

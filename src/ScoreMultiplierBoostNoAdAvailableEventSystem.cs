@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ScoreMultiplierBoostNoAdAvailableEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ScoreMultiplierBoostNoAdAvailableComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreMultiplierBoostNoAdAvailableListener> _listenerBuffer;

@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ScoreMultiplierBoostUnlockedEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ScoreMultiplierBoostUnlockedComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreMultiplierBoostUnlockedListener> _listenerBuffer;

@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ScoreMultiplierBoostedEventSystem : Entitas.ReactiveSystem<GameEntity> {
 
-    /// Event system for ScoreMultiplierBoostedComponent
     readonly Entitas.IGroup<GameEntity> _listeners;
     readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreMultiplierBoostedListener> _listenerBuffer;

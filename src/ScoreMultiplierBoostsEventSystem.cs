@@ -3,7 +3,6 @@
 /// </summary>
 public sealed class ScoreMultiplierBoostsEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ScoreMultiplierBoostsComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreMultiplierBoostsListener> _listenerBuffer;

@@ -3,7 +3,6 @@
 /// </summary>
 public sealed class ScoreMultiplierEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ScoreMultiplierComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IScoreMultiplierListener> _listenerBuffer;

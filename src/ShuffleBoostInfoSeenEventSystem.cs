@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ShuffleBoostInfoSeenEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ShuffleBoostInfoSeenComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IShuffleBoostInfoSeenListener> _listenerBuffer;

@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ShuffleBoostNoAdAvailableEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ShuffleBoostNoAdAvailableComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IShuffleBoostNoAdAvailableListener> _listenerBuffer;

@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ShuffleBoostUnlockedEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for ShuffleBoostUnlockedComponent
     readonly Entitas.IGroup<GameStateEntity> _listeners;
     readonly System.Collections.Generic.List<GameStateEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IShuffleBoostUnlockedListener> _listenerBuffer;

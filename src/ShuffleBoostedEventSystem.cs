@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ShuffleBoostedEventSystem : Entitas.ReactiveSystem<GameEntity> {
 
-    /// Event system for ShuffleBoostedComponent
     readonly Entitas.IGroup<GameEntity> _listeners;
     readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     readonly System.Collections.Generic.List<IShuffleBoostedListener> _listenerBuffer;

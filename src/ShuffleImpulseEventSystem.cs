@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class ShuffleImpulseEventSystem : Entitas.ReactiveSystem<GameEntity> {
 
-    /// Event system for ShuffleImpulseComponent
     readonly System.Collections.Generic.List<IShuffleImpulseListener> _listenerBuffer;
 
     public ShuffleImpulseEventSystem(Contexts contexts) : base(contexts.game) {

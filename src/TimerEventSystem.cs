@@ -4,7 +4,6 @@
 /// </summary>
 public sealed class TimerEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
 
-    /// Event system for TimerComponent
     readonly System.Collections.Generic.List<ITimerListener> _listenerBuffer;
 
     public TimerEventSystem(Contexts contexts) : base(contexts.gameState) {
