@@ -16,7 +16,7 @@ public sealed class ResumeGameCountdownEventSystem : Entitas.ReactiveSystem<Game
 
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Fires only when the flag is added. Setting a flag that is already set sends nothing.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.ResumeGameCountdown));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.ResumeGameCountdown));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

@@ -11,7 +11,7 @@ public sealed class RotationEventSystem : Entitas.ReactiveSystem<GameEntity> {
     }
 
     protected sealed override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Rotation));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Rotation));
     }
 
     protected sealed override bool Filter(GameEntity entity) {

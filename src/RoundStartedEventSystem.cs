@@ -17,7 +17,7 @@ public sealed class RoundStartedEventSystem : Entitas.ReactiveSystem<GameStateEn
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Fires only when the flag is added. The flag must be removed before a later round can
         // notify again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.RoundStarted));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.RoundStarted));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

@@ -16,7 +16,7 @@ public sealed class SafeAreaEventSystem : Entitas.ReactiveSystem<GameStateEntity
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Added also fires when the SafeArea component is replaced, so each new set of margins is
         // sent again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.SafeArea));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.SafeArea));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

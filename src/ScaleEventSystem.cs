@@ -10,7 +10,7 @@ public sealed class ScaleEventSystem : Entitas.ReactiveSystem<GameEntity> {
     }
 
     protected sealed override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Scale));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Scale));
     }
 
     protected sealed override bool Filter(GameEntity entity) {

@@ -16,7 +16,7 @@ public sealed class ScoreEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Added also fires on replacement. Several changes in one frame collapse into one call
         // with the latest value.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.Score));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.Score));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

@@ -17,7 +17,7 @@ public sealed class ScoreMultiplierBoostNoAdAvailableEventSystem : Entitas.React
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Fires only when the flag is added. The flag must be removed before a later add can
         // notify listeners again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.ScoreMultiplierBoostNoAdAvailable));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.ScoreMultiplierBoostNoAdAvailable));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

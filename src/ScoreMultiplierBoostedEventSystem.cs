@@ -17,7 +17,7 @@ public sealed class ScoreMultiplierBoostedEventSystem : Entitas.ReactiveSystem<G
     protected sealed override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
         // Fires only when the flag is added. Setting a flag that is already set does not notify
         // again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.ScoreMultiplierBoosted));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.ScoreMultiplierBoosted));
     }
 
     protected sealed override bool Filter(GameEntity entity) {

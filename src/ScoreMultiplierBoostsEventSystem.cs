@@ -16,7 +16,7 @@ public sealed class ScoreMultiplierBoostsEventSystem : Entitas.ReactiveSystem<Ga
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Added also fires when the component is replaced. Several changes in one frame collapse
         // into one call with the latest value.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.ScoreMultiplierBoosts));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.ScoreMultiplierBoosts));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

@@ -17,7 +17,7 @@ public sealed class ShuffleBoostInfoSeenEventSystem : Entitas.ReactiveSystem<Gam
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Fires only when the flag is added. The flag must be removed before a later add can
         // notify listeners again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.ShuffleBoostInfoSeen));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.ShuffleBoostInfoSeen));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

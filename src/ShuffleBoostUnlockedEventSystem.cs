@@ -17,7 +17,7 @@ public sealed class ShuffleBoostUnlockedEventSystem : Entitas.ReactiveSystem<Gam
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
         // Fires only when the flag is added. The flag must be removed before a later add can
         // notify listeners again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.ShuffleBoostUnlocked));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.ShuffleBoostUnlocked));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {

@@ -17,7 +17,7 @@ public sealed class ShuffleBoostedEventSystem : Entitas.ReactiveSystem<GameEntit
     protected sealed override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
         // Fires only when the flag is added. Setting a flag that is already set does not notify
         // again.
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.ShuffleBoosted));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.ShuffleBoosted));
     }
 
     protected sealed override bool Filter(GameEntity entity) {

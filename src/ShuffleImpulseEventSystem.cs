@@ -11,7 +11,7 @@ public sealed class ShuffleImpulseEventSystem : Entitas.ReactiveSystem<GameEntit
     }
 
     protected sealed override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.ShuffleImpulse));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.ShuffleImpulse));
     }
 
     protected sealed override bool Filter(GameEntity entity) {

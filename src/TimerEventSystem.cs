@@ -11,7 +11,7 @@ public sealed class TimerEventSystem : Entitas.ReactiveSystem<GameStateEntity> {
     }
 
     protected sealed override Entitas.ICollector<GameStateEntity> GetTrigger(Entitas.IContext<GameStateEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameStateEntity>(context, Entitas.TriggerOnEventMatcherExtension.Added<GameStateEntity>(GameStateMatcher.Timer));
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameStateMatcher.Timer));
     }
 
     protected sealed override bool Filter(GameStateEntity entity) {
