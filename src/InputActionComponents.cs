@@ -49,7 +49,7 @@ public sealed class CleanupPreviousRoundComponent : Entitas.IComponent {
 
 [InputAction]
 [Command]
-[Entitas.CodeGeneration.Attributes.EventAttribute(Entitas.CodeGeneration.Attributes.EventTarget.Any, Entitas.CodeGeneration.Attributes.EventType.Added, 0)]
+[Entitas.CodeGeneration.Attributes.Event(Entitas.CodeGeneration.Attributes.EventTarget.Any)]
 public sealed class LinkComponent : Entitas.IComponent {
     public GameEntity e;
 }
