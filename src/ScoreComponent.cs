@@ -22,8 +22,8 @@ public static class ScoreComponentExtension
     {
         if (score != 0)
         {
-            var scoreAddition = context.scoreMultiplier.value + context.scoreMultiplierBoosts.value;
-            score *= scoreAddition;
+            var multiplier = context.scoreMultiplier.value + context.scoreMultiplierBoosts.value;
+            score *= multiplier;
             context.ReplaceScore(context.score.value + score);
             if (context.score.value > context.highscore.value)
             {
