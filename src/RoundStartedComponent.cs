@@ -3,7 +3,7 @@ using GameKit.CodeGeneration.Attributes;
 using Entitas.CodeGeneration.Attributes;
 
 /// <summary>
-/// Unique gameState flag. Any-target listeners hear when it is set or removed.
+/// Unique gameState flag. Any-target listeners hear when it is set.
 /// </summary>
 [GameState, Unique, Event(EventTarget.Any)]
 public sealed class RoundStartedComponent : IComponent { }
