@@ -13,7 +13,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     /// from an object that never retained it throws.
     /// </summary>
     public GameStateContext()
-      : base(GameStateComponentsLookup.TotalComponents, 0, new ContextInfo("GameState", GameStateComponentsLookup.componentNames, GameStateComponentsLookup.componentTypes), (System.Func<IEntity, IAERC>) (entity => (IAERC) new SafeAERC(entity)))
+      : base(GameStateComponentsLookup.TotalComponents, 0, new ContextInfo("GameState", GameStateComponentsLookup.componentNames, GameStateComponentsLookup.componentTypes), entity => new SafeAERC(entity))
     {
     }
 
@@ -89,7 +89,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetAchievementProgress(float newValue)
     {
       if (this.hasAchievementProgress)
-        throw new EntitasException("Could not set AchievementProgress!\n" + (object) this + " already has an entity with AchievementProgressComponent!", "You should check if the context already has a achievementProgressEntity before setting it or use context.ReplaceAchievementProgress().");
+        throw new EntitasException("Could not set AchievementProgress!\n" + this + " already has an entity with AchievementProgressComponent!", "You should check if the context already has a achievementProgressEntity before setting it or use context.ReplaceAchievementProgress().");
       // The component gets its own new entity. It is never added to an entity that carries other
       // state.
       GameStateEntity entity = this.CreateEntity();
@@ -149,7 +149,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetAchievementsType(string newValue)
     {
       if (this.hasAchievementsType)
-        throw new EntitasException("Could not set AchievementsType!\n" + (object) this + " already has an entity with AchievementsTypeComponent!", "You should check if the context already has a achievementsTypeEntity before setting it or use context.ReplaceAchievementsType().");
+        throw new EntitasException("Could not set AchievementsType!\n" + this + " already has an entity with AchievementsTypeComponent!", "You should check if the context already has a achievementsTypeEntity before setting it or use context.ReplaceAchievementsType().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddAchievementsType(newValue);
       return entity;
@@ -225,7 +225,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetActivatedBoosts(int newValue)
     {
       if (this.hasActivatedBoosts)
-        throw new EntitasException("Could not set ActivatedBoosts!\n" + (object) this + " already has an entity with ActivatedBoostsComponent!", "You should check if the context already has a activatedBoostsEntity before setting it or use context.ReplaceActivatedBoosts().");
+        throw new EntitasException("Could not set ActivatedBoosts!\n" + this + " already has an entity with ActivatedBoostsComponent!", "You should check if the context already has a activatedBoostsEntity before setting it or use context.ReplaceActivatedBoosts().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddActivatedBoosts(newValue);
       return entity;
@@ -386,7 +386,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetBoard(int newX, int newY)
     {
       if (this.hasBoard)
-        throw new EntitasException("Could not set Board!\n" + (object) this + " already has an entity with BoardComponent!", "You should check if the context already has a boardEntity before setting it or use context.ReplaceBoard().");
+        throw new EntitasException("Could not set Board!\n" + this + " already has an entity with BoardComponent!", "You should check if the context already has a boardEntity before setting it or use context.ReplaceBoard().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddBoard(newX, newY);
       return entity;
@@ -443,7 +443,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetBoosterAchievement(int newStartAmount, int newAmount, int newTargetAmount)
     {
       if (this.hasBoosterAchievement)
-        throw new EntitasException("Could not set BoosterAchievement!\n" + (object) this + " already has an entity with BoosterAchievementComponent!", "You should check if the context already has a boosterAchievementEntity before setting it or use context.ReplaceBoosterAchievement().");
+        throw new EntitasException("Could not set BoosterAchievement!\n" + this + " already has an entity with BoosterAchievementComponent!", "You should check if the context already has a boosterAchievementEntity before setting it or use context.ReplaceBoosterAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddBoosterAchievement(newStartAmount, newAmount, newTargetAmount);
       return entity;
@@ -494,7 +494,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetBoosterTutorialState(BoostType newValue)
     {
       if (this.hasBoosterTutorialState)
-        throw new EntitasException("Could not set BoosterTutorialState!\n" + (object) this + " already has an entity with BoosterTutorialStateComponent!", "You should check if the context already has a boosterTutorialStateEntity before setting it or use context.ReplaceBoosterTutorialState().");
+        throw new EntitasException("Could not set BoosterTutorialState!\n" + this + " already has an entity with BoosterTutorialStateComponent!", "You should check if the context already has a boosterTutorialStateEntity before setting it or use context.ReplaceBoosterTutorialState().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddBoosterTutorialState(newValue);
       return entity;
@@ -573,7 +573,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetConnectAchievement(int newMinLength, int newAmount, int newTargetAmount)
     {
       if (this.hasConnectAchievement)
-        throw new EntitasException("Could not set ConnectAchievement!\n" + (object) this + " already has an entity with ConnectAchievementComponent!", "You should check if the context already has a connectAchievementEntity before setting it or use context.ReplaceConnectAchievement().");
+        throw new EntitasException("Could not set ConnectAchievement!\n" + this + " already has an entity with ConnectAchievementComponent!", "You should check if the context already has a connectAchievementEntity before setting it or use context.ReplaceConnectAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddConnectAchievement(newMinLength, newAmount, newTargetAmount);
       return entity;
@@ -624,7 +624,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetCurrentLinkScore(System.Numerics.BigInteger newValue)
     {
       if (this.hasCurrentLinkScore)
-        throw new EntitasException("Could not set CurrentLinkScore!\n" + (object) this + " already has an entity with CurrentLinkScoreComponent!", "You should check if the context already has a currentLinkScoreEntity before setting it or use context.ReplaceCurrentLinkScore().");
+        throw new EntitasException("Could not set CurrentLinkScore!\n" + this + " already has an entity with CurrentLinkScoreComponent!", "You should check if the context already has a currentLinkScoreEntity before setting it or use context.ReplaceCurrentLinkScore().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddCurrentLinkScore(newValue);
       return entity;
@@ -678,7 +678,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetCurrentTutorialStep(int newValue)
     {
       if (this.hasCurrentTutorialStep)
-        throw new EntitasException("Could not set CurrentTutorialStep!\n" + (object) this + " already has an entity with CurrentTutorialStepComponent!", "You should check if the context already has a currentTutorialStepEntity before setting it or use context.ReplaceCurrentTutorialStep().");
+        throw new EntitasException("Could not set CurrentTutorialStep!\n" + this + " already has an entity with CurrentTutorialStepComponent!", "You should check if the context already has a currentTutorialStepEntity before setting it or use context.ReplaceCurrentTutorialStep().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddCurrentTutorialStep(newValue);
       return entity;
@@ -807,7 +807,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetGamePaused(bool newSilent)
     {
       if (this.hasGamePaused)
-        throw new EntitasException("Could not set GamePaused!\n" + (object) this + " already has an entity with GamePausedComponent!", "You should check if the context already has a gamePausedEntity before setting it or use context.ReplaceGamePaused().");
+        throw new EntitasException("Could not set GamePaused!\n" + this + " already has an entity with GamePausedComponent!", "You should check if the context already has a gamePausedEntity before setting it or use context.ReplaceGamePaused().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddGamePaused(newSilent);
       return entity;
@@ -864,7 +864,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetGlobalRankAchievement(float newStartRank, float newTargetRank)
     {
       if (this.hasGlobalRankAchievement)
-        throw new EntitasException("Could not set GlobalRankAchievement!\n" + (object) this + " already has an entity with GlobalRankAchievementComponent!", "You should check if the context already has a globalRankAchievementEntity before setting it or use context.ReplaceGlobalRankAchievement().");
+        throw new EntitasException("Could not set GlobalRankAchievement!\n" + this + " already has an entity with GlobalRankAchievementComponent!", "You should check if the context already has a globalRankAchievementEntity before setting it or use context.ReplaceGlobalRankAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddGlobalRankAchievement(newStartRank, newTargetRank);
       return entity;
@@ -911,7 +911,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetGlobalRank(float newValue)
     {
       if (this.hasGlobalRank)
-        throw new EntitasException("Could not set GlobalRank!\n" + (object) this + " already has an entity with GlobalRankComponent!", "You should check if the context already has a globalRankEntity before setting it or use context.ReplaceGlobalRank().");
+        throw new EntitasException("Could not set GlobalRank!\n" + this + " already has an entity with GlobalRankComponent!", "You should check if the context already has a globalRankEntity before setting it or use context.ReplaceGlobalRank().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddGlobalRank(newValue);
       return entity;
@@ -962,7 +962,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetHighscore(System.Numerics.BigInteger newValue)
     {
       if (this.hasHighscore)
-        throw new EntitasException("Could not set Highscore!\n" + (object) this + " already has an entity with HighscoreComponent!", "You should check if the context already has a highscoreEntity before setting it or use context.ReplaceHighscore().");
+        throw new EntitasException("Could not set Highscore!\n" + this + " already has an entity with HighscoreComponent!", "You should check if the context already has a highscoreEntity before setting it or use context.ReplaceHighscore().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddHighscore(newValue);
       return entity;
@@ -1041,7 +1041,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetLevelUpTimeInterval(int newValue)
     {
       if (this.hasLevelUpTimeInterval)
-        throw new EntitasException("Could not set LevelUpTimeInterval!\n" + (object) this + " already has an entity with LevelUpTimeIntervalComponent!", "You should check if the context already has a levelUpTimeIntervalEntity before setting it or use context.ReplaceLevelUpTimeInterval().");
+        throw new EntitasException("Could not set LevelUpTimeInterval!\n" + this + " already has an entity with LevelUpTimeIntervalComponent!", "You should check if the context already has a levelUpTimeIntervalEntity before setting it or use context.ReplaceLevelUpTimeInterval().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddLevelUpTimeInterval(newValue);
       return entity;
@@ -1091,7 +1091,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetMovesCount(int newValue)
     {
       if (this.hasMovesCount)
-        throw new EntitasException("Could not set MovesCount!\n" + (object) this + " already has an entity with MovesCountComponent!", "You should check if the context already has a movesCountEntity before setting it or use context.ReplaceMovesCount().");
+        throw new EntitasException("Could not set MovesCount!\n" + this + " already has an entity with MovesCountComponent!", "You should check if the context already has a movesCountEntity before setting it or use context.ReplaceMovesCount().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddMovesCount(newValue);
       return entity;
@@ -1142,7 +1142,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetPendingDisappear(System.Collections.Generic.HashSet<GameEntity> newValue)
     {
       if (this.hasPendingDisappear)
-        throw new EntitasException("Could not set PendingDisappear!\n" + (object) this + " already has an entity with PendingDisappearComponent!", "You should check if the context already has a pendingDisappearEntity before setting it or use context.ReplacePendingDisappear().");
+        throw new EntitasException("Could not set PendingDisappear!\n" + this + " already has an entity with PendingDisappearComponent!", "You should check if the context already has a pendingDisappearEntity before setting it or use context.ReplacePendingDisappear().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddPendingDisappear(newValue);
       return entity;
@@ -1199,7 +1199,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetPendingMerge(System.Collections.Generic.HashSet<GameEntity> newValue)
     {
       if (this.hasPendingMerge)
-        throw new EntitasException("Could not set PendingMerge!\n" + (object) this + " already has an entity with PendingMergeComponent!", "You should check if the context already has a pendingMergeEntity before setting it or use context.ReplacePendingMerge().");
+        throw new EntitasException("Could not set PendingMerge!\n" + this + " already has an entity with PendingMergeComponent!", "You should check if the context already has a pendingMergeEntity before setting it or use context.ReplacePendingMerge().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddPendingMerge(newValue);
       return entity;
@@ -1249,7 +1249,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetPieceScoreAchievement(System.Numerics.BigInteger newTargetPieceScore)
     {
       if (this.hasPieceScoreAchievement)
-        throw new EntitasException("Could not set PieceScoreAchievement!\n" + (object) this + " already has an entity with PieceScoreAchievementComponent!", "You should check if the context already has a pieceScoreAchievementEntity before setting it or use context.ReplacePieceScoreAchievement().");
+        throw new EntitasException("Could not set PieceScoreAchievement!\n" + this + " already has an entity with PieceScoreAchievementComponent!", "You should check if the context already has a pieceScoreAchievementEntity before setting it or use context.ReplacePieceScoreAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddPieceScoreAchievement(newTargetPieceScore);
       return entity;
@@ -1351,7 +1351,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetPieceScoreBoosts(int newValue)
     {
       if (this.hasPieceScoreBoosts)
-        throw new EntitasException("Could not set PieceScoreBoosts!\n" + (object) this + " already has an entity with PieceScoreBoostsComponent!", "You should check if the context already has a pieceScoreBoostsEntity before setting it or use context.ReplacePieceScoreBoosts().");
+        throw new EntitasException("Could not set PieceScoreBoosts!\n" + this + " already has an entity with PieceScoreBoostsComponent!", "You should check if the context already has a pieceScoreBoostsEntity before setting it or use context.ReplacePieceScoreBoosts().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddPieceScoreBoosts(newValue);
       return entity;
@@ -1428,7 +1428,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetPopsAchievement(int newAmount, int newTargetAmount)
     {
       if (this.hasPopsAchievement)
-        throw new EntitasException("Could not set PopsAchievement!\n" + (object) this + " already has an entity with PopsAchievementComponent!", "You should check if the context already has a popsAchievementEntity before setting it or use context.ReplacePopsAchievement().");
+        throw new EntitasException("Could not set PopsAchievement!\n" + this + " already has an entity with PopsAchievementComponent!", "You should check if the context already has a popsAchievementEntity before setting it or use context.ReplacePopsAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddPopsAchievement(newAmount, newTargetAmount);
       return entity;
@@ -1478,7 +1478,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetPurchasedBoosts(int newValue)
     {
       if (this.hasPurchasedBoosts)
-        throw new EntitasException("Could not set PurchasedBoosts!\n" + (object) this + " already has an entity with PurchasedBoostsComponent!", "You should check if the context already has a purchasedBoostsEntity before setting it or use context.ReplacePurchasedBoosts().");
+        throw new EntitasException("Could not set PurchasedBoosts!\n" + this + " already has an entity with PurchasedBoostsComponent!", "You should check if the context already has a purchasedBoostsEntity before setting it or use context.ReplacePurchasedBoosts().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddPurchasedBoosts(newValue);
       return entity;
@@ -1797,7 +1797,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetSafeArea(int newTop, int newBottom, int newLeft, int newRight, int newBannerSize, BannerPosition newBannerPosition)
     {
       if (this.hasSafeArea)
-        throw new EntitasException("Could not set SafeArea!\n" + (object) this + " already has an entity with SafeAreaComponent!", "You should check if the context already has a safeAreaEntity before setting it or use context.ReplaceSafeArea().");
+        throw new EntitasException("Could not set SafeArea!\n" + this + " already has an entity with SafeAreaComponent!", "You should check if the context already has a safeAreaEntity before setting it or use context.ReplaceSafeArea().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddSafeArea(newTop, newBottom, newLeft, newRight, newBannerSize, newBannerPosition);
       return entity;
@@ -1850,7 +1850,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetScoreAchievement(System.Numerics.BigInteger newStartScore, System.Numerics.BigInteger newTargetScore)
     {
       if (this.hasScoreAchievement)
-        throw new EntitasException("Could not set ScoreAchievement!\n" + (object) this + " already has an entity with ScoreAchievementComponent!", "You should check if the context already has a scoreAchievementEntity before setting it or use context.ReplaceScoreAchievement().");
+        throw new EntitasException("Could not set ScoreAchievement!\n" + this + " already has an entity with ScoreAchievementComponent!", "You should check if the context already has a scoreAchievementEntity before setting it or use context.ReplaceScoreAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddScoreAchievement(newStartScore, newTargetScore);
       return entity;
@@ -1900,7 +1900,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetScore(System.Numerics.BigInteger newValue)
     {
       if (this.hasScore)
-        throw new EntitasException("Could not set Score!\n" + (object) this + " already has an entity with ScoreComponent!", "You should check if the context already has a scoreEntity before setting it or use context.ReplaceScore().");
+        throw new EntitasException("Could not set Score!\n" + this + " already has an entity with ScoreComponent!", "You should check if the context already has a scoreEntity before setting it or use context.ReplaceScore().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddScore(newValue);
       return entity;
@@ -2005,7 +2005,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetScoreMultiplierBoosts(int newValue)
     {
       if (this.hasScoreMultiplierBoosts)
-        throw new EntitasException("Could not set ScoreMultiplierBoosts!\n" + (object) this + " already has an entity with ScoreMultiplierBoostsComponent!", "You should check if the context already has a scoreMultiplierBoostsEntity before setting it or use context.ReplaceScoreMultiplierBoosts().");
+        throw new EntitasException("Could not set ScoreMultiplierBoosts!\n" + this + " already has an entity with ScoreMultiplierBoostsComponent!", "You should check if the context already has a scoreMultiplierBoostsEntity before setting it or use context.ReplaceScoreMultiplierBoosts().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddScoreMultiplierBoosts(newValue);
       return entity;
@@ -2081,7 +2081,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetScoreMultiplier(int newValue)
     {
       if (this.hasScoreMultiplier)
-        throw new EntitasException("Could not set ScoreMultiplier!\n" + (object) this + " already has an entity with ScoreMultiplierComponent!", "You should check if the context already has a scoreMultiplierEntity before setting it or use context.ReplaceScoreMultiplier().");
+        throw new EntitasException("Could not set ScoreMultiplier!\n" + this + " already has an entity with ScoreMultiplierComponent!", "You should check if the context already has a scoreMultiplierEntity before setting it or use context.ReplaceScoreMultiplier().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddScoreMultiplier(newValue);
       return entity;
@@ -2239,7 +2239,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetThemeAchievement(int newValue, int newTargetValue)
     {
       if (this.hasThemeAchievement)
-        throw new EntitasException("Could not set ThemeAchievement!\n" + (object) this + " already has an entity with ThemeAchievementComponent!", "You should check if the context already has a themeAchievementEntity before setting it or use context.ReplaceThemeAchievement().");
+        throw new EntitasException("Could not set ThemeAchievement!\n" + this + " already has an entity with ThemeAchievementComponent!", "You should check if the context already has a themeAchievementEntity before setting it or use context.ReplaceThemeAchievement().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddThemeAchievement(newValue, newTargetValue);
       return entity;
@@ -2290,7 +2290,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetTick(int newValue)
     {
       if (this.hasTick)
-        throw new EntitasException("Could not set Tick!\n" + (object) this + " already has an entity with TickComponent!", "You should check if the context already has a tickEntity before setting it or use context.ReplaceTick().");
+        throw new EntitasException("Could not set Tick!\n" + this + " already has an entity with TickComponent!", "You should check if the context already has a tickEntity before setting it or use context.ReplaceTick().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddTick(newValue);
       return entity;
@@ -2340,7 +2340,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetTotalXpEvents(int newValue)
     {
       if (this.hasTotalXpEvents)
-        throw new EntitasException("Could not set TotalXpEvents!\n" + (object) this + " already has an entity with TotalXpEventsComponent!", "You should check if the context already has a totalXpEventsEntity before setting it or use context.ReplaceTotalXpEvents().");
+        throw new EntitasException("Could not set TotalXpEvents!\n" + this + " already has an entity with TotalXpEventsComponent!", "You should check if the context already has a totalXpEventsEntity before setting it or use context.ReplaceTotalXpEvents().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddTotalXpEvents(newValue);
       return entity;
@@ -2474,7 +2474,7 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
     public GameStateEntity SetXpLevel(int newValue)
     {
       if (this.hasXpLevel)
-        throw new EntitasException("Could not set XpLevel!\n" + (object) this + " already has an entity with XpLevelComponent!", "You should check if the context already has a xpLevelEntity before setting it or use context.ReplaceXpLevel().");
+        throw new EntitasException("Could not set XpLevel!\n" + this + " already has an entity with XpLevelComponent!", "You should check if the context already has a xpLevelEntity before setting it or use context.ReplaceXpLevel().");
       GameStateEntity entity = this.CreateEntity();
       entity.AddXpLevel(newValue);
       return entity;
