@@ -265,13 +265,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity scoreBoostEntity = this.blockDoublePieceScoreBoostEntity;
-        if (value == (scoreBoostEntity != null))
+        GameStateEntity blockDoublePieceScoreBoostEntity = this.blockDoublePieceScoreBoostEntity;
+        if (value == (blockDoublePieceScoreBoostEntity != null))
           return;
         if (value)
           this.CreateEntity().isBlockDoublePieceScoreBoost = true;
         else
-          scoreBoostEntity.Destroy();
+          blockDoublePieceScoreBoostEntity.Destroy();
       }
     }
 
@@ -291,13 +291,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity scoreBoostEntity = this.blockPieceScoreBoostEntity;
-        if (value == (scoreBoostEntity != null))
+        GameStateEntity blockPieceScoreBoostEntity = this.blockPieceScoreBoostEntity;
+        if (value == (blockPieceScoreBoostEntity != null))
           return;
         if (value)
           this.CreateEntity().isBlockPieceScoreBoost = true;
         else
-          scoreBoostEntity.Destroy();
+          blockPieceScoreBoostEntity.Destroy();
       }
     }
 
@@ -317,13 +317,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity scoreMultiplierEntity = this.blockScoreMultiplierBoostEntity;
-        if (value == (scoreMultiplierEntity != null))
+        GameStateEntity blockScoreMultiplierBoostEntity = this.blockScoreMultiplierBoostEntity;
+        if (value == (blockScoreMultiplierBoostEntity != null))
           return;
         if (value)
           this.CreateEntity().isBlockScoreMultiplierBoost = true;
         else
-          scoreMultiplierEntity.Destroy();
+          blockScoreMultiplierBoostEntity.Destroy();
       }
     }
 
@@ -714,13 +714,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity pieceScoreBoostInfoSeenEntity = this.doublePieceScoreBoostInfoSeenEntity;
-        if (value == (pieceScoreBoostInfoSeenEntity != null))
+        GameStateEntity doublePieceScoreBoostInfoSeenEntity = this.doublePieceScoreBoostInfoSeenEntity;
+        if (value == (doublePieceScoreBoostInfoSeenEntity != null))
           return;
         if (value)
           this.CreateEntity().isDoublePieceScoreBoostInfoSeen = true;
         else
-          pieceScoreBoostInfoSeenEntity.Destroy();
+          doublePieceScoreBoostInfoSeenEntity.Destroy();
       }
     }
 
@@ -740,13 +740,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity availableEntity = this.doublePieceScoreBoostNoAdAvailableEntity;
-        if (value == (availableEntity != null))
+        GameStateEntity doublePieceScoreBoostNoAdAvailableEntity = this.doublePieceScoreBoostNoAdAvailableEntity;
+        if (value == (doublePieceScoreBoostNoAdAvailableEntity != null))
           return;
         if (value)
           this.CreateEntity().isDoublePieceScoreBoostNoAdAvailable = true;
         else
-          availableEntity.Destroy();
+          doublePieceScoreBoostNoAdAvailableEntity.Destroy();
       }
     }
 
@@ -766,13 +766,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity boostUnlockedEntity = this.doublePieceScoreBoostUnlockedEntity;
-        if (value == (boostUnlockedEntity != null))
+        GameStateEntity doublePieceScoreBoostUnlockedEntity = this.doublePieceScoreBoostUnlockedEntity;
+        if (value == (doublePieceScoreBoostUnlockedEntity != null))
           return;
         if (value)
           this.CreateEntity().isDoublePieceScoreBoostUnlocked = true;
         else
-          boostUnlockedEntity.Destroy();
+          doublePieceScoreBoostUnlockedEntity.Destroy();
       }
     }
 
@@ -1311,13 +1311,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity availableEntity = this.pieceScoreBoostNoAdAvailableEntity;
-        if (value == (availableEntity != null))
+        GameStateEntity pieceScoreBoostNoAdAvailableEntity = this.pieceScoreBoostNoAdAvailableEntity;
+        if (value == (pieceScoreBoostNoAdAvailableEntity != null))
           return;
         if (value)
           this.CreateEntity().isPieceScoreBoostNoAdAvailable = true;
         else
-          availableEntity.Destroy();
+          pieceScoreBoostNoAdAvailableEntity.Destroy();
       }
     }
 
@@ -1387,13 +1387,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity boostUnlockedEntity = this.pieceScoreBoostUnlockedEntity;
-        if (value == (boostUnlockedEntity != null))
+        GameStateEntity pieceScoreBoostUnlockedEntity = this.pieceScoreBoostUnlockedEntity;
+        if (value == (pieceScoreBoostUnlockedEntity != null))
           return;
         if (value)
           this.CreateEntity().isPieceScoreBoostUnlocked = true;
         else
-          boostUnlockedEntity.Destroy();
+          pieceScoreBoostUnlockedEntity.Destroy();
       }
     }
 
@@ -1518,13 +1518,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity tutorialStepEntity = this.requestNextTutorialStepEntity;
-        if (value == (tutorialStepEntity != null))
+        GameStateEntity requestNextTutorialStepEntity = this.requestNextTutorialStepEntity;
+        if (value == (requestNextTutorialStepEntity != null))
           return;
         if (value)
           this.CreateEntity().isRequestNextTutorialStep = true;
         else
-          tutorialStepEntity.Destroy();
+          requestNextTutorialStepEntity.Destroy();
       }
     }
 
@@ -1544,13 +1544,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity scoreEntity = this.requestSkipBoostDoublePieceScoreEntity;
-        if (value == (scoreEntity != null))
+        GameStateEntity requestSkipBoostDoublePieceScoreEntity = this.requestSkipBoostDoublePieceScoreEntity;
+        if (value == (requestSkipBoostDoublePieceScoreEntity != null))
           return;
         if (value)
           this.CreateEntity().isRequestSkipBoostDoublePieceScore = true;
         else
-          scoreEntity.Destroy();
+          requestSkipBoostDoublePieceScoreEntity.Destroy();
       }
     }
 
@@ -1570,13 +1570,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity scoreEntity = this.requestSkipBoostPieceScoreEntity;
-        if (value == (scoreEntity != null))
+        GameStateEntity requestSkipBoostPieceScoreEntity = this.requestSkipBoostPieceScoreEntity;
+        if (value == (requestSkipBoostPieceScoreEntity != null))
           return;
         if (value)
           this.CreateEntity().isRequestSkipBoostPieceScore = true;
         else
-          scoreEntity.Destroy();
+          requestSkipBoostPieceScoreEntity.Destroy();
       }
     }
 
@@ -1596,13 +1596,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity multiplierEntity = this.requestSkipBoostScoreMultiplierEntity;
-        if (value == (multiplierEntity != null))
+        GameStateEntity requestSkipBoostScoreMultiplierEntity = this.requestSkipBoostScoreMultiplierEntity;
+        if (value == (requestSkipBoostScoreMultiplierEntity != null))
           return;
         if (value)
           this.CreateEntity().isRequestSkipBoostScoreMultiplier = true;
         else
-          multiplierEntity.Destroy();
+          requestSkipBoostScoreMultiplierEntity.Destroy();
       }
     }
 
@@ -1622,13 +1622,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity boostShuffleEntity = this.requestSkipBoostShuffleEntity;
-        if (value == (boostShuffleEntity != null))
+        GameStateEntity requestSkipBoostShuffleEntity = this.requestSkipBoostShuffleEntity;
+        if (value == (requestSkipBoostShuffleEntity != null))
           return;
         if (value)
           this.CreateEntity().isRequestSkipBoostShuffle = true;
         else
-          boostShuffleEntity.Destroy();
+          requestSkipBoostShuffleEntity.Destroy();
       }
     }
 
@@ -1704,13 +1704,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity gameCountdownEntity = this.resumeGameCountdownEntity;
-        if (value == (gameCountdownEntity != null))
+        GameStateEntity resumeGameCountdownEntity = this.resumeGameCountdownEntity;
+        if (value == (resumeGameCountdownEntity != null))
           return;
         if (value)
           this.CreateEntity().isResumeGameCountdown = true;
         else
-          gameCountdownEntity.Destroy();
+          resumeGameCountdownEntity.Destroy();
       }
     }
 
@@ -1942,13 +1942,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity multiplierBoostInfoEntity = this.scoreMultiplierBoostInfoSeenEntity;
-        if (value == (multiplierBoostInfoEntity != null))
+        GameStateEntity scoreMultiplierBoostInfoSeenEntity = this.scoreMultiplierBoostInfoSeenEntity;
+        if (value == (scoreMultiplierBoostInfoSeenEntity != null))
           return;
         if (value)
           this.CreateEntity().isScoreMultiplierBoostInfoSeen = true;
         else
-          multiplierBoostInfoEntity.Destroy();
+          scoreMultiplierBoostInfoSeenEntity.Destroy();
       }
     }
 
@@ -1968,13 +1968,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity availableEntity = this.scoreMultiplierBoostNoAdAvailableEntity;
-        if (value == (availableEntity != null))
+        GameStateEntity scoreMultiplierBoostNoAdAvailableEntity = this.scoreMultiplierBoostNoAdAvailableEntity;
+        if (value == (scoreMultiplierBoostNoAdAvailableEntity != null))
           return;
         if (value)
           this.CreateEntity().isScoreMultiplierBoostNoAdAvailable = true;
         else
-          availableEntity.Destroy();
+          scoreMultiplierBoostNoAdAvailableEntity.Destroy();
       }
     }
 
@@ -2041,13 +2041,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity boostUnlockedEntity = this.scoreMultiplierBoostUnlockedEntity;
-        if (value == (boostUnlockedEntity != null))
+        GameStateEntity scoreMultiplierBoostUnlockedEntity = this.scoreMultiplierBoostUnlockedEntity;
+        if (value == (scoreMultiplierBoostUnlockedEntity != null))
           return;
         if (value)
           this.CreateEntity().isScoreMultiplierBoostUnlocked = true;
         else
-          boostUnlockedEntity.Destroy();
+          scoreMultiplierBoostUnlockedEntity.Destroy();
       }
     }
 
@@ -2147,13 +2147,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity boostInfoSeenEntity = this.shuffleBoostInfoSeenEntity;
-        if (value == (boostInfoSeenEntity != null))
+        GameStateEntity shuffleBoostInfoSeenEntity = this.shuffleBoostInfoSeenEntity;
+        if (value == (shuffleBoostInfoSeenEntity != null))
           return;
         if (value)
           this.CreateEntity().isShuffleBoostInfoSeen = true;
         else
-          boostInfoSeenEntity.Destroy();
+          shuffleBoostInfoSeenEntity.Destroy();
       }
     }
 
@@ -2173,13 +2173,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity availableEntity = this.shuffleBoostNoAdAvailableEntity;
-        if (value == (availableEntity != null))
+        GameStateEntity shuffleBoostNoAdAvailableEntity = this.shuffleBoostNoAdAvailableEntity;
+        if (value == (shuffleBoostNoAdAvailableEntity != null))
           return;
         if (value)
           this.CreateEntity().isShuffleBoostNoAdAvailable = true;
         else
-          availableEntity.Destroy();
+          shuffleBoostNoAdAvailableEntity.Destroy();
       }
     }
 
@@ -2199,13 +2199,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity boostUnlockedEntity = this.shuffleBoostUnlockedEntity;
-        if (value == (boostUnlockedEntity != null))
+        GameStateEntity shuffleBoostUnlockedEntity = this.shuffleBoostUnlockedEntity;
+        if (value == (shuffleBoostUnlockedEntity != null))
           return;
         if (value)
           this.CreateEntity().isShuffleBoostUnlocked = true;
         else
-          boostUnlockedEntity.Destroy();
+          shuffleBoostUnlockedEntity.Destroy();
       }
     }
 
@@ -2408,13 +2408,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity completeTrackedEntity = this.tutorialCompleteTrackedEntity;
-        if (value == (completeTrackedEntity != null))
+        GameStateEntity tutorialCompleteTrackedEntity = this.tutorialCompleteTrackedEntity;
+        if (value == (tutorialCompleteTrackedEntity != null))
           return;
         if (value)
           this.CreateEntity().isTutorialCompleteTracked = true;
         else
-          completeTrackedEntity.Destroy();
+          tutorialCompleteTrackedEntity.Destroy();
       }
     }
 
@@ -2434,13 +2434,13 @@ public sealed class GameStateContext : Entitas.Context<GameStateEntity>
       }
       set
       {
-        GameStateEntity inputEntity = this.waitingForUserInputEntity;
-        if (value == (inputEntity != null))
+        GameStateEntity waitingForUserInputEntity = this.waitingForUserInputEntity;
+        if (value == (waitingForUserInputEntity != null))
           return;
         if (value)
           this.CreateEntity().isWaitingForUserInput = true;
         else
-          inputEntity.Destroy();
+          waitingForUserInputEntity.Destroy();
       }
     }
 
