@@ -73,7 +73,7 @@ public abstract class AbstractBoostButton : MonoBehaviour,
         if(!_unlocked) {
             // For example 30 of 120 XP gives 0.25; unlocksAt must not be zero.
             var progress = value / (float)unlocksAt();
-            boostButton.unlockProress = progress;
+            boostButton.unlockProgress = progress;
         }
     }
 
@@ -129,7 +129,7 @@ public abstract class AbstractBoostButton : MonoBehaviour,
     protected void unlock() {
         _unlocked = true;
         setIconSprites();
-        boostButton.unlockProress = 1;
+        boostButton.unlockProgress = 1;
         onBoostReady();
     }
 

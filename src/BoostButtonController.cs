@@ -41,7 +41,7 @@ public class BoostButtonController : MonoBehaviour {
     /// <summary>
     /// Unlock progress from 0 to 1; the lock covers the part still missing and goes at 1.
     /// </summary>
-    public float unlockProress {
+    public float unlockProgress {
         set {
             _unlockProgress = Mathf.Clamp01(value);
             var locked = _unlockProgress < 1;

@@ -25,7 +25,7 @@ public class GDPRPopup : MonoBehaviour
     /// Listeners are added per request and removed in hide, so repeated requests do not stack
     /// handlers.
     /// </summary>
-    public void RequestConstent(Action<int> onConsent)
+    public void RequestConsent(Action<int> onConsent)
     {
         okButton.onClick.AddListener(onOkClicked);
         closeButton.onClick.AddListener(onCloseClicked);
