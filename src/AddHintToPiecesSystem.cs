@@ -37,7 +37,7 @@ public class AddHintToPiecesSystem : ReactiveSystem<GameStateEntity>
     {
         foreach (var piece in _pieces.GetEntities())
         {
-            foreach (var other in entityService.GetConnectableEntitiesnRange(piece))
+            foreach (var other in entityService.GetConnectableEntitiesInRange(piece))
             {
                 if (other.pieceScore.value == piece.pieceScore.value)
                 {

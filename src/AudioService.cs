@@ -61,7 +61,7 @@ public class AudioService
         _audioQueue.Add(new AudioTuple(audioClip, volume, 1.0f));
     }
 
-    public void QueueAudioWitchPitch(IAudioClip audioClip, float volume, float pitch)
+    public void QueueAudioWithPitch(IAudioClip audioClip, float volume, float pitch)
     {
         _audioQueue.Add(new AudioTuple(audioClip, volume, pitch));
     }

@@ -48,7 +48,7 @@ public class EntityService {
     /// Returns every other synced-position entity within maxConnectDistance, inclusive. The result
     /// is copied out of a shared buffer, so the array stays valid across later calls.
     /// </summary>
-    public GameEntity[] GetConnectableEntitiesnRange(GameEntity entity) {
+    public GameEntity[] GetConnectableEntitiesInRange(GameEntity entity) {
         _buffer.Clear();
         float maxDistance = configService.gameConfig.maxConnectDistance;
         foreach(var other in _syncPosition) {

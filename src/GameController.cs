@@ -46,7 +46,7 @@ public class GameController : MonoBehaviour {
     void Start() {
         if (AppServices.userDataService.gdprConsent == -1) {
             _gdprPopup.gameObject.SetActive(true);
-            _gdprPopup.RequestConstent(consent => startGame());
+            _gdprPopup.RequestConsent(consent => startGame());
         } else {
             startGame();
         }
@@ -111,7 +111,7 @@ public class GameController : MonoBehaviour {
 
         _contexts.app.ReplaceApplicationPaused(paused);
         if (paused) {
-            AppServices.trackingService.TracKSessionEnd();
+            AppServices.trackingService.TrackSessionEnd();
         } else {
             AppServices.trackingService.TrackSessionStart();
         }
@@ -119,7 +119,7 @@ public class GameController : MonoBehaviour {
 
     void OnApplicationQuit() {
         if (_allSystems != null) {
-            AppServices.trackingService.TracKSessionEnd();
+            AppServices.trackingService.TrackSessionEnd();
         }
     }
 

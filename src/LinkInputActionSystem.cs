@@ -30,7 +30,7 @@ public sealed class LinkInputActionSystem : AbstractInputActionSystem {
                     if(!_contexts.game.isLinkHead) {
                         return true;
                     }
-                    foreach(var connectable in entityService.GetConnectableEntitiesnRange(_contexts.game.linkHeadEntity)) {
+                    foreach(var connectable in entityService.GetConnectableEntitiesInRange(_contexts.game.linkHeadEntity)) {
                         if(connectable == target) {
                             return true;
                         }

@@ -330,7 +330,7 @@ public class PieceView : MonoBehaviour, IView, ISyncPosition,
 
     static void queueAudio(AudioClip clip, float pitch) {
         if (clip != null) {
-            audioService.QueueAudioWitchPitch(clip.Wrap(), 1f, pitch);
+            audioService.QueueAudioWithPitch(clip.Wrap(), 1f, pitch);
         }
     }
 

@@ -50,7 +50,7 @@ public class TrackingService : IAsyncService {
 		}
 	}
 
-	public void TracKSessionEnd() {
+	public void TrackSessionEnd() {
 		// Rounded to whole time units, so 12.6 elapsed reports 13. If TrackSessionStart never ran,
 		// the start time is 0.
 		var duration = (int)Math.Round(_timeService.time - _sessionStartedTime);

@@ -40,7 +40,7 @@ public class JobTests {
         var game = startRound();
         var gameState = game.contexts.gameState;
         var all = pieces(game);
-        var (origin, head) = all.SelectMany(a => GameServices.entityService.GetConnectableEntitiesnRange(a)
+        var (origin, head) = all.SelectMany(a => GameServices.entityService.GetConnectableEntitiesInRange(a)
                 .Where(b => b.pieceScore.value == a.pieceScore.value).Select(b => (a, b))).First();
         var score = origin.pieceScore.value;
         var before = gameState.score.value;
